@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using DataApi.Collections;
+using DataApi;
+using SimpleTools.Validators;
+
+namespace SimpleTools
+{
+    /// <summary>
+    /// Prints the problems of a validator and of all its children, depth first, with a small box
+    /// beside each problem.
+    /// </summary>
+    public class IssuesPrinter : IPrinter
+    {
+        private ProjectValidator _pv;
+
+        public IssuesPrinter(ProjectValidator Validator)
+        {
+            _pv = Validator;
+        }
+
+        #region IPrinter Members
+
+        public IPrinter GetPrinter(object data)
+        {
+            return new ResourcePrinter((ResourceCollection)data);
+        }
+
+        public void Print()
+        {
+            this.Print(false);
+        }
+
+        /// <summary>
+        /// Each problem starts with a "*" marker line that doc_PrintPage turns into a box instead
+        /// of printing; the blank line at the end separates problems.
+        /// </summary>
+        private void Walk(IValidator v)
+        {
+            foreach (Problem child in v.Problems)
+            {
+                lines.Add("*");
+                lines.Add("Message: " + child.Message);
+                lines.Add("Severity: " + child.Severity.ToString());
+                lines.Add("ID:" + child.ID);
+                lines.Add("Name: " + child.Name);
+                lines.Add("Category: " + child.Category);
+                lines.Add("");
+            }
+            // Recursion visits a validator's own problems before those of its children, so parent
+            // issues always come first.
+            foreach (IValidator child in v.Children)
+            {
+                Walk(child);
+            }
+        }
+
+        public void Print(bool Preview)
+        {
+            PrintDocument pd = new PrintDocument();
+
+            lines = new List<string>();
+            // Reset here and again before printing, because a preview consumes all lines and would
+            // otherwise leave nothing for the printer.
+            PosInRoles = 0;
+            lines.Add("Issues List");
+            lines.Add("");
+            Walk(_pv);
+
+            pd.PrintPage += new PrintPageEventHandler(doc_PrintPage);
+
+            PrinterSettings printerSettings = new PrinterSettings();
+            printerSettings.Duplex = Duplex.Simplex; // Not all printers supports this feature. 
+            printerSettings.DefaultPageSettings.Landscape = false;
+
+            pd.PrinterSettings = printerSettings;
+
+            if (Preview)
+            {
+                PrintPreviewDialog preview = new PrintPreviewDialog();
+                if (preview.IsDisposed) { preview = new PrintPreviewDialog(); }
+                preview.Document = pd;
+                preview.ShowDialog();
+            }
+
+            // The print question is asked whether or not a preview was shown first.
+            if (MessageBox.Show("Print?", "Print Results", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                PrintDialog printDlg = new PrintDialog();
+                printDlg.PrinterSettings = printerSettings;
+
+                if (printDlg.ShowDialog() == DialogResult.OK)
+                {
+                    // Get the Printer settings from the PrintDlg.
+                    pd.PrinterSettings = printDlg.PrinterSettings;
+                    PosInRoles = 0;
+                    pd.Print();
+                }
+            }
+        }
+
+        void doc_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            float linesPerPage = 0;
+
+            // Caculate the number of lines per page
+            linesPerPage = e.MarginBounds.Height /
+                (SystemFonts.DefaultFont.GetHeight(e.Graphics));
+
+            int i = 0;
+
+            while (i < linesPerPage &&
+                PosInRoles < lines.Count)
+            {
+
+                float yPos = e.MarginBounds.Top + (i *
+                    (SystemFonts.DefaultFont.GetHeight(e.Graphics)));
+
+                // The marker line and the line after it share one row: the box is drawn, the
+                // position skips the marker, and the following Message line is printed beside it.
+                // The box is 2.5 lines tall, so it also spans part of the next two rows.
+                if (lines[PosInRoles] == "*")
+                {
+                    e.Graphics.DrawRectangle(Pens.Black, e.MarginBounds.Left, yPos, 25f, SystemFonts.DefaultFont.GetHeight(e.Graphics) * 2.5f);
+                    PosInRoles++;
+                }
+
+                // Draws the string on the page
+                e.Graphics.DrawString(lines[PosInRoles],
+                    SystemFonts.DefaultFont, System.Drawing.Brushes.Black,
+                    e.MarginBounds.Left + 30, yPos);
+
+                PosInRoles++;
+                i++;
+            }
+
+            if (PosInRoles < lines.Count)
+                e.HasMorePages = true;
+            else
+                e.HasMorePages = false;
+        }
+        int PosInRoles = 0;
+        List<string> lines = new List<string>();
+
+        #endregion
+    }
+}
