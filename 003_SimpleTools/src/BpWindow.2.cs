@@ -6,13 +6,11 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using Variabliser;
 using NarrativeEventDiagramControl;
 using DataApi.Collections;
 using ProcessingInstructionEditorLib;
 using SimpleTools;
 using SimpleTools.Validators;
-using DataApi.Extentions;
 
 namespace SimpleTools {
     public partial class BpWindow : Form {
