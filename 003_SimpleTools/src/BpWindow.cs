@@ -12,6 +12,340 @@ namespace SimpleTools
 {
     public partial class BpWindow :  Form
     {
+        private Blueprint bp;
+
+        // The role last shown in the role panel; GetCurrentRoleId falls back on it.
+        private string _CurrentlySelectRoleId = "";
+
+        public event BluePrintChangedDelegate BluePrintChanged;
+
+        public BpWindow(Blueprint Blueprint)
+        {
+            InitializeComponent();
+
+            bp = Blueprint;
+            this.Text = bp.Name;
+
+            BuildPropertiesList();
+            BuildCommentaryTagList();
+            SetupNedElements();
+            nedControl1.SetStructure(bp);
+            UpdatePerformerList();
+            BuildRolesTable();
+            BuildResourceTable();
+            BuildVarTable();
+
+            // Nothing is selected when the window opens.
+            DisplayItemInSideBar("");
+            DeselectRole();
+        }
+
+        public Blueprint Blueprint
+        {
+            get { return bp; }
+        }
+
+        protected void RaiseBpChangedEvent()
+        {
+            if (BluePrintChanged != null)
+                BluePrintChanged(bp);
+        }
+
+        // The map file lies in the project folder, which is known once the window has its
+        // MDI parent, so the blueprint information is shown when the window loads.
+        private void BpWindow_Load(object sender, EventArgs e)
+        {
+            DisplayBpInfo();
+        }
+
+        // Show the blueprint information on the first tab, and its map
+        protected void DisplayBpInfo()
+        {
+            TextBpName.Text = bp.Name;
+            txtBpId.Text = bp.ID;
+            txtBpVersion.Text = bp.Version.ToString();
+            CheckIsMaster.Checked = bp.Master;
+
+            ListAuthors.Items.Clear();
+            ListAuthors.Items.AddRange(bp.Authors.ToArray());
+
+            BpStyles.Text = bp.Styles;
+            ComboPeriod.Text = bp.Period;
+
+            String MapFile = "";
+            if (bp.Resources.Contains(bp.MapResourceId))
+            {
+                ResourceDef Map = bp.Resources[bp.MapResourceId];
+                LblMapResourceId.Text = Map.ReferenceName;
+                MapFile = Path.Combine(Path.Combine(((ProjectWindow)this.ParentForm).ProjectFilePath, bp.ID), Map.Content);
+            }
+            else
+            {
+                LblMapResourceId.Text = "(none)";
+            }
+            mapRenderer1.SetMapImagePath(MapFile);
+        }
+
+        // A change of name renames the blueprint and the window
+        private void TextBpName_TextChanged(object sender, EventArgs e)
+        {
+            if (TextBpName.Text != bp.Name)
+            {
+                bp.Name = TextBpName.Text;
+                this.Text = bp.Name;
+                RaiseBpChangedEvent();
+            }
+        }
+
+        protected void IncrementVersion()
+        {
+            bp.Version++;
+            txtBpVersion.Text = bp.Version.ToString();
+            RaiseBpChangedEvent();
+        }
+
+        protected void UpdateMasterStatus()
+        {
+            // Showing the blueprint sets the check box too; only a real change is raised.
+            if (bp.Master != CheckIsMaster.Checked)
+            {
+                bp.Master = CheckIsMaster.Checked;
+                RaiseBpChangedEvent();
+            }
+        }
+
+        // The levels the narrative event diagram draws
+        protected void SetupNedElements()
+        {
+            ElementLevelSelect.Items.Clear();
+            ElementLevelSelect.Items.Add(new NedLevels(0, "Critical Event"));
+            ElementLevelSelect.Items.Add(new NedLevels(1, "Player Activity"));
+            ElementLevelSelect.Items.Add(new NedLevels(2, "Non-Player Activity"));
+            ElementLevelSelect.Items.Add(new NedLevels(3, "Staff Activity"));
+            ElementLevelSelect.Items.Add(new NedLevels(301, "Staff Activity after Non-Player"));
+            ElementLevelSelect.Items.Add(new NedLevels(-100, "Bar"));
+            ElementLevelSelect.Items.Add(new NedLevels(-101, "Start Repeat"));
+            ElementLevelSelect.Items.Add(new NedLevels(-102, "End Repeat"));
+        }
+
+        // Build (rebuild) the list of roles; each item's Tag holds the role ID
+        protected void BuildRolesTable()
+        {
+            BpRolesList.Items.Clear();
+            BpRolesList.BeginUpdate();
+            foreach (RoleDef Role in bp.Roles)
+            {
+                ListViewItem NewItem = BpRolesList.Items.Add(Role.Name);
+                NewItem.Tag = Role.ID;
+            }
+            BpRolesList.EndUpdate();
+        }
+
+        // Add a role and select it
+        protected void AddRole()
+        {
+            Tabs.SelectedIndex = 2;
+
+            RoleDef Role = bp.Roles.AddRole("New Role");
+            BuildRolesTable();
+            UpdatePerformerList();
+            RaiseBpChangedEvent();
+
+            foreach (ListViewItem Item in BpRolesList.Items)
+            {
+                if ((string)Item.Tag == Role.ID)
+                {
+                    Item.Selected = true;
+                }
+            }
+            FocusControl(SelectedRoleName);
+        }
+
+        protected void RemoveRole(String RoleId)
+        {
+            bp.Roles.RemoveRole(RoleId);
+            BuildRolesTable();
+            UpdatePerformerList();
+            RaiseBpChangedEvent();
+        }
+
+        /// <summary>
+        /// Writes one value of the role: Key is rolename, name, address, physicaladdress,
+        /// directory or shared ("1" or "0").
+        /// </summary>
+        protected void UpdateRoleInfoInBp(String RoleId, String Key, String Value)
+        {
+            RoleDef Role = bp.Roles[RoleId];
+            if (Role == null)
+            {
+                return;
+            }
+
+            switch (Key)
+            {
+                case "rolename":
+                    Role.Name = Value;
+                    break;
+                case "name":
+                    Role.NameVariable = Value;
+                    break;
+                case "address":
+                    Role.AddressVariable = Value;
+                    break;
+                case "physicaladdress":
+                    Role.PhysicalAddressVariable = Value;
+                    break;
+                case "directory":
+                    Role.DirectoryVariable = Value;
+                    break;
+                case "shared":
+                    Role.SharedRole = (Value == "1");
+                    break;
+            }
+
+            // The list keeps its selection: only the item's text follows the name.
+            foreach (ListViewItem Item in BpRolesList.Items)
+            {
+                if ((string)Item.Tag == RoleId)
+                {
+                    Item.Text = Role.Name;
+                }
+            }
+            UpdatePerformerList();
+            RaiseBpChangedEvent();
+        }
+
+        protected void UpdateRoleInfoInBp(String RoleId, String Name, String NameVar, String AddressVar, String LocationVar, String DirVar)
+        {
+            UpdateRoleInfoInBp(RoleId, "rolename", Name);
+            UpdateRoleInfoInBp(RoleId, "name", NameVar);
+            UpdateRoleInfoInBp(RoleId, "address", AddressVar);
+            UpdateRoleInfoInBp(RoleId, "physicaladdress", LocationVar);
+            UpdateRoleInfoInBp(RoleId, "directory", DirVar);
+        }
+
+        // Import roles from a file and add them to the blueprint
+        protected void ImportRoles()
+        {
+            RoleImportExporter Importer = new RoleImportExporter();
+            Importer.Import();
+            foreach (RoleDef Role in Importer.Items)
+            {
+                bp.Roles.AddRole(Role);
+            }
+            if (Importer.Items.Count > 0)
+            {
+                BuildRolesTable();
+                UpdatePerformerList();
+                RaiseBpChangedEvent();
+            }
+        }
+
+        // Export the selected roles, or all of them when none is selected
+        protected void ExportRoles()
+        {
+            RoleImportExporter Exporter = new RoleImportExporter();
+            foreach (ListViewItem Item in BpRolesList.SelectedItems)
+            {
+                Exporter.Items.Add(bp.Roles[(string)Item.Tag]);
+            }
+            if (Exporter.Items.Count == 0)
+            {
+                Exporter.Items.AddRange(bp.Roles);
+            }
+            Exporter.Export();
+        }
+
+        // Build (rebuild) the resource list, grouped by content type; each item's Tag holds
+        // the resource ID
+        protected void BuildResourceTable()
+        {
+            BpResources.Items.Clear();
+            BpResources.Groups.Clear();
+            BpResources.BeginUpdate();
+            foreach (ResourceDef Resource in bp.Resources)
+            {
+                ListViewGroup Group = BpResources.Groups[Resource.ContentType];
+                if (Group == null)
+                {
+                    Group = BpResources.Groups.Add(Resource.ContentType, Resource.ContentType);
+                }
+                ListViewItem NewItem = new ListViewItem(new String[] { Resource.ReferenceName, Resource.Name, Resource.ContentType, Resource.Content, Resource.PlayerVisible ? "yes" : "no" }, Group);
+                NewItem.Tag = Resource.ID;
+                BpResources.Items.Add(NewItem);
+            }
+            BpResources.EndUpdate();
+            DisplayItemInResourceBar("");
+        }
+
+        // Import resources from a file and add them to the blueprint
+        protected void ImportResources()
+        {
+            ResourceImportExporter Importer = new ResourceImportExporter();
+            Importer.Import();
+            foreach (ResourceDef Resource in Importer.Items)
+            {
+                bp.Resources.AddResource(Resource);
+            }
+            if (Importer.Items.Count > 0)
+            {
+                BuildResourceTable();
+                RaiseBpChangedEvent();
+            }
+        }
+
+        // Export the selected resources, or all of them when none is selected
+        protected void ExportResources()
+        {
+            ResourceImportExporter Exporter = new ResourceImportExporter();
+            foreach (ListViewItem Item in BpResources.SelectedItems)
+            {
+                Exporter.Items.Add(bp.Resources[(string)Item.Tag]);
+            }
+            if (Exporter.Items.Count == 0)
+            {
+                Exporter.Items.AddRange(bp.Resources);
+            }
+            Exporter.Export();
+        }
+
+        // Show an HTML resource, its variables substituted, in a viewer inside the project window
+        protected void DisplayResourceViewer(String ResourceId)
+        {
+            ProjectWindow PW = (ProjectWindow)this.ParentForm;
+            ResourceWebViewer Viewer = new ResourceWebViewer(bp);
+            Viewer.BasePath = Path.Combine(PW.ProjectFilePath, bp.ID);
+            Viewer.MdiParent = PW;
+            Viewer.Show();
+            Viewer.OpenResource(ResourceId);
+        }
+
+        // Build (rebuild) the variable list, ordered by name
+        protected void BuildVarTable()
+        {
+            System.Collections.ArrayList Vars = new System.Collections.ArrayList();
+            foreach (VariableDef Var in bp.Variables)
+            {
+                Vars.Add(Var);
+            }
+            Vars.Sort(new VariableListSorter());
+
+            listvars.Items.Clear();
+            listvars.BeginUpdate();
+            foreach (VariableDef Var in Vars)
+            {
+                ListViewItem NewItem = listvars.Items.Add(Var.Name);
+                NewItem.SubItems.Add(Var.Value);
+            }
+            listvars.EndUpdate();
+        }
+
+        // Show the help page for a keyword in the project window's browser
+        protected void DisplayHelp(String Keyword)
+        {
+            ((ProjectWindow)this.ParentForm).SetBrowserLocation(HelpHandler.GetHelpKeyWord(Keyword));
+        }
+
         // Manages clicks on nodes within the form
         protected void DisplayItemInSideBar(System.String ElementId)
         {
@@ -515,10 +849,9 @@ namespace SimpleTools
                 
             } // end if
 
-            // We shouldn't get to this point but if we don't strip leading \ off
-            // addresses then finding them when the project is loaded might fail
-            // on some file systems
-            if (ResourcePath.StartsWith("\\") | ResourcePath.StartsWith("\\"))
+            // If we don't strip a leading \ or / off addresses then finding them when
+            // the project is loaded might fail on some file systems
+            if (ResourcePath.StartsWith("\\") | ResourcePath.StartsWith("/"))
             {
                 ResourcePath = ResourcePath.Substring(1);
             }
@@ -579,18 +912,16 @@ namespace SimpleTools
                         RaiseBpChangedEvent();
                     }
                     break;
-                // This case matches the literal "uuser". A resource added as "user" by
-                // AddUserCreatedResource goes to the default branch instead.
-                case "uuser":
+                // A resource added by AddUserCreatedResource; the dialog edits its name, and
+                // its content type and content stay as they are.
+                case "user":
                     UserCreatedResourceDialog UUEdit = new UserCreatedResourceDialog(ExistingDef);
                     if (UUEdit.ShowDialog(this) == DialogResult.OK)
                     {
 
                         bp.Resources[ResourceId].ReferenceName = UUEdit.RefName;
                         bp.Resources[ResourceId].Name = UUEdit.RefName;
-                        bp.Resources[ResourceId].ContentType = "url";
                         bp.Resources[ResourceId].PlayerVisible = UUEdit.PlayerCanSee;
-                        bp.Resources[ResourceId].Content = UUEdit.Url;
                         BuildResourceTable();
                         RaiseBpChangedEvent();
                     }
