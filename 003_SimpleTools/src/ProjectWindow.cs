@@ -355,6 +355,13 @@ namespace SimpleTools
 
          private void ValidateProject()
         {
+            // Closing the report disposes it, so a closed report is made again.
+            if (vrf.IsDisposed)
+            {
+                vrf = new ValidationReportForm();
+            }
+            vrf.MdiParent = this;
+            vrf.Validate(_Project);
         }
 
         private void GenerateExampleSet()
@@ -368,10 +375,11 @@ namespace SimpleTools
                     Directory.CreateDirectory(fbd.SelectedPath);
                 }
 
-                // One example set is generated per blueprint, all in the chosen folder.
+                // One example set is generated per blueprint, all in the chosen folder. A
+                // resource's content lies below the project folder and the blueprint ID.
                 foreach (Blueprint bp in _Project.Blueprints)
                 {
-                    ExampleResourceGenerator rg = new ExampleResourceGenerator(bp, fbd.SelectedPath,this._Project.Path);
+                    ExampleResourceGenerator rg = new ExampleResourceGenerator(bp, fbd.SelectedPath, Path.Combine(this._Project.Path, bp.ID));
                     rg.GenerateExampleSet();
 
                 }
@@ -962,6 +970,10 @@ namespace SimpleTools
             {
                 String AuthorName = this.ListAuthors.SelectedItem.ToString();
                 _Project.Authors.Remove(AuthorName);
+                this.ListAuthors.Items.Remove(AuthorName);
+                _Dirty = true;
+                UpdateTitle();
+                ValidateProject();
             }
 
 
@@ -1349,6 +1361,7 @@ namespace SimpleTools
         private void MenuToolsValidateProject_Click(object sender, EventArgs e)
         {
             ValidateProject();
+            vrf.Show();
             vrf.Activate();
         }
 
