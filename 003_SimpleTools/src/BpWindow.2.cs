@@ -28,14 +28,15 @@ namespace SimpleTools {
                 string fullpath = this.addResourceDialog.FileName;
                 ProjectWindow pw = (ProjectWindow) this.ParentForm;
                 String content = string.Empty;        //Contains the final Content element for the resource
-                // Files from outside the project are copied into this "documents" folder under the
-                // project path.
-                string docspath = System.IO.Path.Combine( pw.ProjectFilePath, "documents" );
+                // Resource content lies below the blueprint's folder, as ProcessResourceFileName
+                // stores it; files from outside are copied into its "documents" folder.
+                string bpfolder = System.IO.Path.Combine( pw.ProjectFilePath, this.bp.ID );
+                string docspath = System.IO.Path.Combine( bpfolder, "documents" );
                 //Check the file being added...
 
-                if ( this.addResourceDialog.FileName.StartsWith( pw.ProjectFilePath ) ) {
+                if ( this.addResourceDialog.FileName.StartsWith( bpfolder ) ) {
                     //file is in the project and does not need to be copied
-                    content = this.addResourceDialog.FileName.Replace( pw.ProjectFilePath, "" );
+                    content = this.addResourceDialog.FileName.Replace( bpfolder, "" );
                 } else {
                     //file is outside the .NARRATIVE project
                     if ( !Directory.Exists( docspath ) ) {
@@ -53,11 +54,12 @@ namespace SimpleTools {
                     // Overwrite is passed as true because an existing file only reaches this point
                     // after the user agreed to replace it.
                     File.Copy( this.addResourceDialog.FileName, dest, true );
-                    // Content is stored relative to the project by removing the project path. For
-                    // example, project "C:\P" and destination "C:\P\documents\a.pdf" give
-                    // "\documents\a.pdf".
-                    content = dest.Replace( pw.ProjectFilePath, "" );
+                    // Content is stored relative to the blueprint folder by removing its path. For
+                    // example, folder "C:\P\B" and destination "C:\P\B\documents\a.pdf" give
+                    // "documents\a.pdf", once the leading separator is trimmed.
+                    content = dest.Replace( bpfolder, "" );
                 }
+                content = content.TrimStart( '\\', '/' );
 
                 // This needs at least one selected resource. The first selected item's Tag holds
                 // the resource id used as the key.

@@ -134,7 +134,10 @@ namespace SimpleTools.Validators
 		}
         private string GetRandom(string Parameters)
         {
-            return "[Random number generator]";
+            // rand(min,max) gives a whole number from min to max, both included.
+            string[] bounds = Parameters.Split(',');
+            Random rnd = new Random();
+            return rnd.Next(int.Parse(bounds[0]), int.Parse(bounds[1]) + 1).ToString();
         }
 
 		private void RecordMissingVariable(string MissingVariableName)
@@ -152,11 +155,12 @@ namespace SimpleTools.Validators
 		private string Select(string Options)
 		{
 			string[] seperators = { "\",\"" };
-			// The options are split on the three-character sequence quote, comma, quote.
+			// The options are split on the three-character sequence quote, comma, quote; the
+			// quotes that open the first option and close the last are trimmed off.
 			string[] seglist = Options.Split(seperators,StringSplitOptions.None);
 			Random rnd = new Random();
 			int selected = rnd.Next(seglist.Length);
-			return seglist[selected];
+			return seglist[selected].Trim('"');
 		}
 
         private string Include(string Parameter)
