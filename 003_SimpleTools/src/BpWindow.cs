@@ -165,6 +165,7 @@ namespace SimpleTools
         {
             bp.Roles.RemoveRole(RoleId);
             BuildRolesTable();
+            DeselectRole();
             UpdatePerformerList();
             RaiseBpChangedEvent();
         }
