@@ -19,7 +19,7 @@ namespace SimpleTools.Dialogs
         /// </summary>
         private System.ComponentModel.Container components = null;
 
-        public MapDialogEditor()
+        private MapDialogEditor()
         {
             //
             // Required for Windows Form Designer support
