@@ -76,6 +76,68 @@ namespace SimpleTools.Tests
         }
 
         [Fact]
+        public void MovingAnElementMarksTheSavedProjectChanged()
+        {
+            Ui.Call(bw, "AddElement");
+            Ui.Call(bw, "AddElement");
+            pw.Project.Save(Path.Combine(Path.GetTempPath(), "st-" + Guid.NewGuid().ToString()));
+            pw.SaveProject();
+            Assert.False(pw.Text.EndsWith(" *"));
+            string second = bw.Blueprint.Structure.Last().ID;
+
+            // The user clicks the second element, then the left arrow the diagram draws beside it
+            NarrativeEventDiagramControl.NedControl ned = Ui.Get<NarrativeEventDiagramControl.NedControl>(bw, "nedControl1");
+            ned.GetNedImage();
+            ClickDiagram(ned, Ui.Get<System.Collections.Generic.Dictionary<string, DrawElementInfo>>(ned, "DrawElements")[second].Bounds);
+            ClickDiagram(ned, Ui.Get<System.Drawing.Rectangle>(ned, "larrowBounds"));
+
+            Assert.Equal(second, bw.Blueprint.Structure.First().ID);
+            Assert.EndsWith(" *", pw.Text);
+        }
+
+        // Draws the diagram as the screen shows it, then clicks the middle of a place on it
+        static void ClickDiagram(NarrativeEventDiagramControl.NedControl Ned, System.Drawing.RectangleF At)
+        {
+            Ned.GetNedImage();
+            Ui.Call(Ned, "pictureBox1_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, (int)(At.X + At.Width / 2), (int)(At.Y + At.Height / 2), 0));
+        }
+
+        [Fact]
+        public void SelectingARoleMovesTheMapMarkerToItsPlace()
+        {
+            Ui.Call(bw, "AddRole");
+            Ui.Call(bw, "AddRole");
+            RoleDef placed = bw.Blueprint.Roles.First();
+            placed.Properties["x"] = (12.5f).ToString();
+            placed.Properties["y"] = "40";
+            ListView roles = Ui.Get<ListView>(bw, "BpRolesList");
+            Controls.MapEditorControl map = Ui.Get<Controls.MapEditorControl>(bw, "mapRenderer1");
+
+            roles.SelectedItems.Clear();
+            roles.Items[0].Selected = true;
+            Assert.Equal(new System.Drawing.PointF(12.5f, 40), map.Coordinates);
+            roles.Items[0].Selected = false;
+            roles.Items[1].Selected = true;
+            Assert.Equal(System.Drawing.PointF.Empty, map.Coordinates);
+        }
+
+        [Fact]
+        public void ClearingTheRolePanelLeavesTheRoleAsItWas()
+        {
+            Ui.Call(bw, "AddRole");
+            RoleDef role = bw.Blueprint.Roles.Single();
+            Ui.Get<ComboBox>(bw, "SelectedRoleNameVar").Text = "{ClerkName}";
+            Ui.Get<Button>(bw, "ButtonUpdateRole").PerformClick();
+
+            // A click on empty space in the list, then the validation the window does as it closes
+            Ui.Get<ListView>(bw, "BpRolesList").SelectedItems.Clear();
+            Assert.Equal("", Ui.Get<ComboBox>(bw, "SelectedRoleNameVar").Text);
+            bw.ValidateChildren();
+
+            Assert.Equal("{ClerkName}", role.NameVariable);
+        }
+
+        [Fact]
         public void AFileFromOutsideTheProjectIsStoredRelativeToTheBlueprintFolder()
         {
             string project = Path.Combine(Path.GetTempPath(), "st-" + Guid.NewGuid().ToString());

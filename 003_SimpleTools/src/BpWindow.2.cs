@@ -116,8 +116,7 @@ namespace SimpleTools {
                 this._CurrentlySelectRoleId = roleId;
                 this.DisplayRole( roleId );
             } else {
-                // With no list selection the role panel is cleared. The remembered id is not reset
-                // here.
+                // With no list selection the role panel is cleared and the remembered id reset.
                 this.DeselectRole();
             }
         }
@@ -152,13 +151,15 @@ namespace SimpleTools {
         }
 
         /// <summary>
-        /// The selected tab decides what is printed: 0 = diagram and roles, 1 = diagram, 2 = roles,
+        /// The selected tab decides what is printed: 0 = blueprint information, and with Yes at
+        /// "Print All Information?" the diagram and roles too, 1 = diagram, 2 = roles,
         /// 3 = resources, 4 = variables. Any other tab prints nothing. Preview is passed through
         /// unchanged.
         /// </summary>
         public void Print( bool Preview ) {
             switch ( this.Tabs.SelectedIndex ) {
                 case 0:
+                    this.PrintBlueprintInfo( Preview );
                     //print all information?
                     if ( MessageBox.Show( "Print All Information?", "Print All", MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question ) == System.Windows.Forms.DialogResult.Yes ) {
                         this.PrintNed( Preview );
@@ -185,7 +186,8 @@ namespace SimpleTools {
         }
 
         private void PrintBlueprintInfo( bool preview ) {
-
+            IPrinter printer = new BlueprintPrinter( this.bp );
+            printer.Print( preview );
         }
 
         private void PrintNed( bool preview ) {

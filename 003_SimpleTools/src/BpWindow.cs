@@ -38,6 +38,9 @@ namespace SimpleTools
             // Nothing is selected when the window opens.
             DisplayItemInSideBar("");
             DeselectRole();
+
+            // Every change of the structure (add, move, remove) changes the blueprint.
+            bp.Structure.StructureChanged += delegate { RaiseBpChangedEvent(); };
         }
 
         public Blueprint Blueprint
@@ -1212,6 +1215,7 @@ namespace SimpleTools
                         {
                             E.RemoveResource(Id);
                         }
+                        E.RelatedResources.Remove(Id);
                     }
                     
                     // Rebuilding and raising the changed event happen once per removed item,
@@ -1307,6 +1311,15 @@ namespace SimpleTools
             SelectedRoleName.CausesValidation = true;
             RoleCheckShared.Checked = TheRole.SharedRole;
 
+            // The marker shows the role's place on the map, as Place on Map stored it
+            if (TheRole.Properties.ContainsKey("x") && TheRole.Properties.ContainsKey("y"))
+            {
+                mapRenderer1.Coordinates = new PointF(float.Parse(TheRole.Properties["x"]), float.Parse(TheRole.Properties["y"]));
+            }
+            else
+            {
+                mapRenderer1.Coordinates = PointF.Empty;
+            }
 
             // Rebuild the properties list
             BuildRoleProps(RoleId);
@@ -1334,6 +1347,8 @@ namespace SimpleTools
             SelectedRoleDirVar.Text = "";
             ButtonUpdateRole.Enabled = false;
             ListRoleProps.Items.Clear();
+            // The role is forgotten too, so the emptied fields are written to no role.
+            _CurrentlySelectRoleId = "";
 
         }
 

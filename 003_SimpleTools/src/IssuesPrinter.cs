@@ -97,6 +97,8 @@ namespace SimpleTools
                     // Get the Printer settings from the PrintDlg.
                     pd.PrinterSettings = printDlg.PrinterSettings;
                     PosInRoles = 0;
+                    // Mono's preview leaves its own controller on the document, which prints nothing
+                    pd.PrintController = new StandardPrintController();
                     pd.Print();
                 }
             }

@@ -547,10 +547,10 @@ namespace SimpleTools
                 // from the previous project.
                 CloseAllWindows();
                 Program.WriteLog("Loading Project from File:" + Path);
-                _Project = Project.LoadProjectFromFile(Path);
+                DataApi.Project Loaded = DataApi.Project.LoadProjectFromFile(Path);
                 // A null result means the load failed without throwing. The user is told, and the
                 // method returns before any handlers or recent-file entries are set up.
-                if (_Project == null)
+                if (Loaded == null)
                 {
 
                     Program.WriteLog(string.Format(Properties.Resources.FailedProjectOpen, Path));
@@ -559,6 +559,7 @@ namespace SimpleTools
 
                     return;
                 }
+                _Project = Loaded;
 
                 Program.WriteLog("Project Loaded");
 
@@ -692,6 +693,8 @@ namespace SimpleTools
                 
             }
 
+            // Mono saves a settings collection only when the setting is assigned
+            Properties.Settings.Default.RecentFiles = Properties.Settings.Default.RecentFiles;
             Properties.Settings.Default.Save();
 
             // The menu is trimmed by the same rule so it stays in step with the saved list.

@@ -98,6 +98,7 @@ namespace SimpleTools
         {
             SimpleTools.Dialogs.SelectResourceDialog srd = new SimpleTools.Dialogs.SelectResourceDialog();
             srd.SelectMode = SimpleTools.Dialogs.SelectResourceDialog.SelectModeEnum.Single;
+            srd.RefreshResources(_Blueprint.Resources);
             if(srd.ShowDialog() == DialogResult.OK)
             {
                 // Single select mode means only the first selected id is opened.
@@ -175,6 +176,16 @@ namespace SimpleTools
         private void MainBack_Click(object sender, System.EventArgs e)
         {
             this.GoBack();
+        }
+
+        private void MainForward_Click(object sender, System.EventArgs e)
+        {
+            this.GoForward();
+        }
+
+        private void MainOpenResource_Click(object sender, System.EventArgs e)
+        {
+            this.OpenResource();
         }
 
         private void MainHome_Click(object sender, System.EventArgs e)
@@ -279,6 +290,7 @@ namespace SimpleTools
             this.MainOpenResource.Name = "MainOpenResource";
             this.MainOpenResource.Size = new System.Drawing.Size(101, 22);
             this.MainOpenResource.Text = "Open Resource";
+            this.MainOpenResource.Click += new System.EventHandler(this.MainOpenResource_Click);
             // 
             // MainHome
             // 
@@ -305,6 +317,7 @@ namespace SimpleTools
             this.MainForward.Name = "MainForward";
             this.MainForward.Size = new System.Drawing.Size(67, 22);
             this.MainForward.Text = "Forward";
+            this.MainForward.Click += new System.EventHandler(this.MainForward_Click);
             // 
             // MainReload
             // 
