@@ -1224,6 +1224,9 @@ namespace SimpleTools
 
                     RaiseBpChangedEvent();
                 } // end foreach
+
+                // The element beside the diagram is shown again, so its lists drop the removed resources
+                UpdateElement();
             } // end if
         } // end function
 
