@@ -547,7 +547,7 @@ namespace SimpleTools
                 // from the previous project.
                 CloseAllWindows();
                 Program.WriteLog("Loading Project from File:" + Path);
-                DataApi.Project Loaded = DataApi.Project.LoadProjectFromFile(Path);
+                Project Loaded = Project.LoadProjectFromFile(Path);
                 // A null result means the load failed without throwing. The user is told, and the
                 // method returns before any handlers or recent-file entries are set up.
                 if (Loaded == null)
