@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DataApi;
+using NarrativeEventDiagramControl;
 using Xunit;
 
 namespace SimpleTools.Tests
@@ -149,6 +152,160 @@ namespace SimpleTools.Tests
 
             Assert.Equal(Path.Combine("documents", Path.GetFileName(outside)), content);
             Assert.True(File.Exists(Path.Combine(Path.Combine(project, bw.Blueprint.ID), content)));
+        }
+    
+        Element AddElementAt(int Level)
+        {
+            Element e = new Element();
+            e.Name = "Level " + Level;
+            e.Level = Level;
+            bw.Blueprint.Structure.AddElement(e);
+            return e;
+        }
+
+        [Fact]
+        public void TheDiagramDrawsEveryElementAfterALeadingBar()
+        {
+            AddElementAt(-100);
+            AddElementAt(0);
+            Element last = AddElementAt(1);
+            NedControl ned = Ui.Get<NedControl>(bw, "nedControl1");
+            Bitmap screen = new Bitmap(ned.Width, ned.Height);
+            Graphics g = Graphics.FromImage(screen);
+            g.Clear(Color.White);
+
+            Ui.Call(ned, "DrawNed", g);
+
+            RectangleF box = Ui.Get<Dictionary<string, DrawElementInfo>>(ned, "DrawElements")[last.ID].Bounds;
+            Assert.Equal(Color.Black.ToArgb(), screen.GetPixel((int)box.X, (int)(box.Y + box.Height / 2)).ToArgb());
+        }
+
+        [Fact]
+        public void TheDiagramImageHoldsTheWholeDiagramWhenScrolled()
+        {
+            for (int i = 0; i < 30; i++)
+            {
+                AddElementAt(i % 4);
+            }
+            NedControl ned = Ui.Get<NedControl>(bw, "nedControl1");
+            int width = ned.GetNedImage().Width;
+            HScrollBar scroll = Ui.Get<HScrollBar>(ned, "hScrollBar1");
+
+            scroll.Value = scroll.Maximum;
+            ned.Refresh();
+
+            Assert.Equal(width, ned.GetNedImage().Width);
+            Assert.Equal(scroll.Maximum, scroll.Value);
+        }
+
+        [Fact]
+        public void AClickWhereAnotherElementHadItsArrowSelectsAnew()
+        {
+            Element first = AddElementAt(1);
+            Element second = AddElementAt(1);
+            AddElementAt(1);
+            NedControl ned = Ui.Get<NedControl>(bw, "nedControl1");
+            Dictionary<string, DrawElementInfo> boxes = Ui.Get<Dictionary<string, DrawElementInfo>>(ned, "DrawElements");
+            ned.GetNedImage();
+            ClickDiagram(ned, boxes[second.ID].Bounds);
+            ned.GetNedImage();
+            Rectangle secondsLeftArrow = Ui.Get<Rectangle>(ned, "larrowBounds");
+            ClickDiagram(ned, boxes[first.ID].Bounds);
+
+            // The first element has no left arrow, so the click lands on empty space
+            ClickDiagram(ned, secondsLeftArrow);
+
+            Assert.Equal("", ned.SelectedElementId);
+            Assert.Equal(first.ID, bw.Blueprint.Structure.First().ID);
+        }
+
+        [Fact]
+        public void RemovingADocumentWithNoneSelectedRemovesNothing()
+        {
+            Element e = AddElementAt(1);
+            ResourceDef letter = bw.Blueprint.Resources.AddResource("letter");
+            letter.ContentType = "text/html";
+            e.AddResource(letter.ID, "");
+            Ui.Get<TabControl>(bw, "Tabs").SelectedIndex = 1;
+            Ui.Get<NedControl>(bw, "nedControl1").SelectedElementId = e.ID;
+            Button remove = Ui.Get<Button>(bw, "SelectedElementRemoveSelectedDoc");
+            Assert.True(remove.Enabled);
+
+            remove.PerformClick();
+
+            Assert.True(e.Resources.ContainsKey(letter.ID));
+        }
+
+        [Fact]
+        public void EditingACommentaryTagReplacesItAndEmptyListsIgnoreDoubleClicks()
+        {
+            bw.Blueprint.CommentaryTags.Add("urgent");
+            Ui.Call(bw, "BuildCommentaryTagList");
+            ListBox tags = Ui.Get<ListBox>(bw, "listCommentaryTags");
+            tags.SelectedIndex = 0;
+
+            Ui.Answering(() => Ui.Call(bw, "listCommentaryTags_DoubleClick", tags, EventArgs.Empty),
+                f => { f.Controls["txtFormula"].Text = "very urgent"; ((Button)f.AcceptButton).PerformClick(); });
+            Assert.Equal(new[] { "very urgent" }, bw.Blueprint.CommentaryTags);
+            tags.SelectedIndex = 0;
+            Ui.Answering(() => Ui.Call(bw, "listCommentaryTags_DoubleClick", tags, EventArgs.Empty),
+                f => ((Button)f.AcceptButton).PerformClick());
+            Assert.Equal(new[] { "very urgent" }, bw.Blueprint.CommentaryTags);
+
+            tags.SelectedIndex = -1;
+            Ui.Call(bw, "listCommentaryTags_DoubleClick", tags, EventArgs.Empty);
+            Ui.Call(bw, "ListAuthors_DoubleClick", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void AMapWhoseFileIsGoneShowsAMessage()
+        {
+            pw.Project.Save(Path.Combine(Path.GetTempPath(), "st-" + Guid.NewGuid().ToString()));
+            ResourceDef map = bw.Blueprint.Resources.AddResource("map");
+            map.Content = "documents/gone.png";
+            bw.Blueprint.MapResourceId = map.ID;
+
+            Ui.Call(bw, "DisplayBpInfo");
+
+            Assert.Equal("Invalid Image Format", Ui.Get<string>(Ui.Get<Controls.MapEditorControl>(bw, "mapRenderer1"), "msg"));
+        }
+
+        [Fact]
+        public void TheViewerPointsEachLinkOnALineAtItsResource()
+        {
+            ResourceDef style = bw.Blueprint.Resources.AddResource("style");
+            style.ReferenceName = "style.css";
+            style.Content = "documents/style.css";
+            ResourceDef logo = bw.Blueprint.Resources.AddResource("logo");
+            logo.ReferenceName = "logo.png";
+            logo.Content = "documents/logo.png";
+            ResourceWebViewer viewer = new ResourceWebViewer(bw.Blueprint);
+            viewer.BasePath = "base";
+
+            string page = (string)Ui.Call(viewer, "ReplaceLinks", "<link href=\"style.css\"><img src=\"logo.png\">");
+
+            Assert.Equal("<link href=\"" + Path.Combine("base", "documents/style.css") + "\"><img src=\"" + Path.Combine("base", "documents/logo.png") + "\">", page);
+            viewer.Dispose();
+        }
+}
+
+    public class FocusTimerTests
+    {
+        [Fact]
+        public void ARestartedTimerRaisesOneElapsedATick()
+        {
+            FocusTimer timer = new FocusTimer(20, new Label());
+            timer.AutoReset = false;
+            int ticks = 0;
+            timer.Elapsed += delegate { ticks++; };
+
+            timer.Start();
+            timer.Stop();
+            timer.Start();
+            System.Threading.Thread.Sleep(300);
+
+            Assert.Equal(1, ticks);
+            timer.Dispose();
         }
     }
 }

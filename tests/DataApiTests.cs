@@ -123,6 +123,42 @@ namespace SimpleTools.Tests
         }
 
         [Fact]
+        public void StructureFindsElementsInsertedBeforeAnIdOrAfterAnElement()
+        {
+            StructureCollection s = new StructureCollection();
+            Element a = new Element(); a.Name = "a";
+            Element b = new Element(); b.Name = "b";
+            Element c = new Element(); c.Name = "c";
+            s.AddElement(c);
+            s.InsertBeforeElement(a, c.ID);
+            s.InsertAfterElement(b, a);
+            Assert.Equal("abc", string.Concat(s.Select(e => e.Name)));
+            Assert.Same(b, s[b.ID].Value);
+
+            Element d = new Element(); d.Name = "d";
+            s[b.ID] = new System.Collections.Generic.LinkedListNode<Element>(d);
+            Assert.Equal("adc", string.Concat(s.Select(e => e.Name)));
+            Assert.Same(d, s[b.ID].Value);
+            Assert.Throws<Exception>(() => s["none"] = new System.Collections.Generic.LinkedListNode<Element>(d));
+
+            s.RemoveElement(b.ID);
+            Assert.Equal("ac", string.Concat(s.Select(e => e.Name)));
+        }
+
+        [Fact]
+        public void RoleNamesAreKnownWhileTheirRolesAreIn()
+        {
+            RoleCollection roles = new RoleCollection();
+            RoleDef clerk = roles.AddRole("Clerk");
+            roles.AddRole(new RoleDef("Judge"));
+
+            Assert.True(roles.ContainsRoleName("Clerk"));
+            Assert.True(roles.ContainsRoleName("Judge"));
+            roles.RemoveRole(clerk.ID);
+            Assert.False(roles.ContainsRoleName("Clerk"));
+        }
+
+        [Fact]
         public void ReIndexNumbersResourcesFromZero()
         {
             ResourceCollection rc = new ResourceCollection();

@@ -27,6 +27,16 @@ namespace SimpleTools.Tests
         }
 
         [Fact]
+        public void MissingNamesFoundBeforeAnIncludeAreKept()
+        {
+            Variabliser v = For("Client", "Bob");
+
+            v.Substitute("Dear {Lawyer}, {#include(notes)}");
+
+            Assert.Equal(new[] { "Lawyer" }, v.MissingVariables);
+        }
+
+        [Fact]
         public void SelectPicksOneOfItsOptions()
         {
             Variabliser v = For("Colour", "#select(\"red\",\"green\")");

@@ -165,8 +165,7 @@ namespace DataApi
             {
                 XmlSerializer xs = new XmlSerializer(typeof(Project));
 
-                // The stream is closed only on success; a deserialization exception leaves it
-                // open.
+                // The stream is closed whether or not deserialization succeeds.
                 FileStream fs = new FileStream(ManifestFilePath, FileMode.Open);
                 XmlReader xmlR = XmlReader.Create((Stream)fs);
 
@@ -176,8 +175,15 @@ namespace DataApi
                 xs.UnreferencedObject += new UnreferencedObjectEventHandler(xs_UnreferencedObject);
                 xs.UnknownNode += new XmlNodeEventHandler(xs_UnknownNode);
 
-                Project returnProject = (Project)xs.Deserialize(xmlR);
-                fs.Close();
+                Project returnProject;
+                try
+                {
+                    returnProject = (Project)xs.Deserialize(xmlR);
+                }
+                finally
+                {
+                    fs.Close();
+                }
 
                 // Path is marked XmlIgnore, so it must be restored from the folder after loading.
                 returnProject.Path = FolderPath;

@@ -24,12 +24,11 @@ namespace SimpleTools
         #region IPrinter Members
 
         /// <summary>
-        /// This returns a ResourcePrinter, so data must be a ResourceCollection; any other type
-        /// throws an InvalidCastException.
+        /// data must be a Blueprint; any other type throws an InvalidCastException.
         /// </summary>
         public IPrinter GetPrinter(object data)
         {
-            return new ResourcePrinter((ResourceCollection)data);
+            return new BlueprintPrinter((Blueprint)data);
         }
 
         public void Print()
@@ -41,8 +40,8 @@ namespace SimpleTools
         {
             PrintDocument pd = new PrintDocument();
 
-            // The list is rebuilt on each call, but PosInRoles keeps its value, so only the first
-            // print or preview of an instance shows lines.
+            // The list is rebuilt on each call, and BeginPrint starts each print or preview at its
+            // first line.
             lines = new List<string>();
             lines.Add("Blueprint info");
             lines.Add("");
@@ -62,6 +61,7 @@ namespace SimpleTools
             lines.Add("--------------------------------------");
 
             pd.PrintPage += new PrintPageEventHandler(doc_PrintPage);
+            pd.BeginPrint += new PrintEventHandler(doc_BeginPrint);
 
             PrinterSettings printerSettings = new PrinterSettings();
             printerSettings.Duplex = Duplex.Simplex; // Not all printers supports this feature. 
@@ -75,6 +75,7 @@ namespace SimpleTools
                 if (preview.IsDisposed) { preview = new PrintPreviewDialog(); }
                 preview.Document = pd;
                 preview.ShowDialog();
+                preview.Dispose();
             }
             else
             {
@@ -89,6 +90,15 @@ namespace SimpleTools
                     pd.Print();
                 }
             }
+        }
+
+        /// <summary>
+        /// Resets the read position so that a preview and a later print both start from the first
+        /// line.
+        /// </summary>
+        private void doc_BeginPrint(object sender, PrintEventArgs e)
+        {
+            PosInRoles = 0;
         }
 
         /// <summary>

@@ -77,9 +77,10 @@ namespace SimpleTools {
         }
 
         private void SelectedElementRemoveSelectedDoc_Click( System.Object sender, System.EventArgs e ) {
-            // This needs an element selected in the diagram and an item selected in the documents
-            // list. The selected item must be a resourceItem.
-            this.RemoveResourceFromElement( this.nedControl1.SelectedElementId, ( (SimpleTools.Controls.resourceItem) this.SelectedElementDocuments.SelectedItem ).Id );
+            // This needs an element selected in the diagram; with no item selected in the documents
+            // list nothing is removed. The selected item must be a resourceItem.
+            if ( this.SelectedElementDocuments.SelectedItem != null )
+                this.RemoveResourceFromElement( this.nedControl1.SelectedElementId, ( (SimpleTools.Controls.resourceItem) this.SelectedElementDocuments.SelectedItem ).Id );
         }
 
         private void BpResources_SelectedIndexChanged( System.Object sender, System.EventArgs e ) {
@@ -265,18 +266,19 @@ namespace SimpleTools {
         }
 
         private void EditCommentaryTag( string Tag ) {
-            // The tag passed in is only the dialog's starting text. The result is stored as a new
-            // tag.
+            // The tag passed in is the dialog's starting text; the result replaces it, or is added
+            // when it is empty.
             PiEditorHost pih = new PiEditorHost( "Commentary Tag", Tag );
 
             if ( pih.ShowDialog() == DialogResult.OK ) {
                 // Duplicate tags are rejected with a message. Nothing is added and no change event
-                // is raised.
+                // is raised. An unchanged tag is left as it is.
                 if ( !this.bp.CommentaryTags.Contains( pih.Formula ) ) {
+                    this.bp.CommentaryTags.Remove( Tag );
                     this.bp.CommentaryTags.Add( pih.Formula );
                     this.BuildCommentaryTagList();
                     this.RaiseBpChangedEvent();
-                } else {
+                } else if ( pih.Formula != Tag ) {
                     MessageBox.Show( "That tag already exists in this blueprint", "Invalid Tag" );
                 }
             }
@@ -380,7 +382,8 @@ namespace SimpleTools {
 
         private void ListAuthors_DoubleClick( System.Object sender, System.EventArgs e ) {
             // This needs a selected author, because the index is used to read the list item.
-            this.EditAuthor( this.ListAuthors.SelectedIndex, this.ListAuthors.Items[ this.ListAuthors.SelectedIndex ].ToString() );
+            if ( this.ListAuthors.SelectedIndex != -1 )
+                this.EditAuthor( this.ListAuthors.SelectedIndex, this.ListAuthors.Items[ this.ListAuthors.SelectedIndex ].ToString() );
         }
 
         private void button1_Click( System.Object sender, System.EventArgs e ) {
@@ -486,7 +489,8 @@ namespace SimpleTools {
                 string substCnt = var.Substitute( formattedContent );
                 //save it to a temp file
                 string tempfilename = System.IO.Path.GetTempFileName();
-                //change the extension
+                //change the extension; the empty file made for the name is not needed
+                File.Delete( tempfilename );
                 tempfilename += ".html";
                 System.IO.StreamWriter sw = new StreamWriter( tempfilename );
                 sw.Write( substCnt );
@@ -706,7 +710,8 @@ namespace SimpleTools {
         }
 
         private void listCommentaryTags_DoubleClick( System.Object sender, System.EventArgs e ) {
-            this.EditCommentaryTag( this.listCommentaryTags.SelectedItem.ToString() );
+            if ( this.listCommentaryTags.SelectedItem != null )
+                this.EditCommentaryTag( this.listCommentaryTags.SelectedItem.ToString() );
         }
 
         private void addFileResourceToolStripMenuItem_Click( System.Object sender, System.EventArgs e ) {

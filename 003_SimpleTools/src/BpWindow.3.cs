@@ -44,14 +44,17 @@ namespace SimpleTools
                             e.Graphics.DrawString(refname, DefaultFont, Brushes.Black, new Point(e.Bounds.Left, e.Bounds.Top));
                             // The icon is scaled to the row height while keeping its aspect ratio,
                             // e.g. a 16x32 image in a 20-pixel row is drawn 10 wide.
-                            float s = (float)Properties.Resources.user_gray.Width / (float)Properties.Resources.user_gray.Height;
+                            // Each read of the resource makes a new bitmap, so it is read once.
+                            Bitmap icon = Properties.Resources.user_gray;
+                            float s = (float)icon.Width / (float)icon.Height;
                             float h = e.Bounds.Height;
                             float w = h * s;
 
                             // The 3-pixel offset leaves a gap between the name and the icon.
                             e.Graphics.DrawImage(
-                                Properties.Resources.user_gray,
+                                icon,
                                 new RectangleF(e.Bounds.Left + sz.Width + 3, e.Bounds.Top + 0, w, h));
+                            icon.Dispose();
                         }
 
                         break;
@@ -130,13 +133,15 @@ namespace SimpleTools
                         {
                             sz = e.Graphics.MeasureString(refname, DefaultFont);
                             e.Graphics.DrawString(refname, DefaultFont, Brushes.Black, new Point(e.Bounds.Left, e.Bounds.Top));
-                            float s = (float)Properties.Resources.user_gray.Width / (float)Properties.Resources.user_gray.Height;
+                            Bitmap icon = Properties.Resources.user_gray;
+                            float s = (float)icon.Width / (float)icon.Height;
                             float h = e.Bounds.Height;
                             float w = h * s;
 
                             e.Graphics.DrawImage(
-                                Properties.Resources.user_gray,
+                                icon,
                                 new RectangleF(e.Bounds.Left + sz.Width + 3, e.Bounds.Top + 0, w, h));
+                            icon.Dispose();
                         }
 
                         break;

@@ -117,9 +117,12 @@ namespace SimpleTools
 				{
 					rkey2 = rkey.OpenSubKey(s);
 					retVal = rkey2.GetValue("Extension").ToString();
+					rkey2.Close();
+					rkey.Close();
 					return retVal;
 				}
 			}
+			rkey.Close();
 			return "";
 		}
 	

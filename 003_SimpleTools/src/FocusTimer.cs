@@ -74,7 +74,9 @@ namespace SimpleTools
 		public void Start()
 		{
 			// Ticks reach the custom Elapsed event only after this method has run. Enabling the
-			// timer another way leaves them unforwarded.
+			// timer another way leaves them unforwarded. The handler is taken off first, so a
+			// restart does not forward each tick twice.
+			base.Elapsed -= new ElapsedEventHandler(FocusTimer_Elapsed);
 			base.Elapsed += new ElapsedEventHandler(FocusTimer_Elapsed);
 			base.Start ();
 		}

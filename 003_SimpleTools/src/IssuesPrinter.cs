@@ -26,7 +26,7 @@ namespace SimpleTools
 
         public IPrinter GetPrinter(object data)
         {
-            return new ResourcePrinter((ResourceCollection)data);
+            return new IssuesPrinter((ProjectValidator)data);
         }
 
         public void Print()
@@ -71,6 +71,7 @@ namespace SimpleTools
             Walk(_pv);
 
             pd.PrintPage += new PrintPageEventHandler(doc_PrintPage);
+            pd.BeginPrint += new PrintEventHandler(doc_BeginPrint);
 
             PrinterSettings printerSettings = new PrinterSettings();
             printerSettings.Duplex = Duplex.Simplex; // Not all printers supports this feature. 
@@ -84,6 +85,7 @@ namespace SimpleTools
                 if (preview.IsDisposed) { preview = new PrintPreviewDialog(); }
                 preview.Document = pd;
                 preview.ShowDialog();
+                preview.Dispose();
             }
 
             // The print question is asked whether or not a preview was shown first.
@@ -102,6 +104,15 @@ namespace SimpleTools
                     pd.Print();
                 }
             }
+        }
+
+        /// <summary>
+        /// Resets the read position, so printing from the preview window starts from the first
+        /// line too.
+        /// </summary>
+        private void doc_BeginPrint(object sender, PrintEventArgs e)
+        {
+            PosInRoles = 0;
         }
 
         void doc_PrintPage(object sender, PrintPageEventArgs e)

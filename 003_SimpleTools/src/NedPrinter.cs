@@ -66,6 +66,7 @@ namespace SimpleTools
 					pd = new PrintPreviewDialog();
 				pd.Document =  nedDoc;
 				pd.ShowDialog();
+				pd.Dispose();
 			}
 			else
 			{

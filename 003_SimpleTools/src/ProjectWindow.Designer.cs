@@ -364,9 +364,9 @@ namespace SimpleTools
             // 
             // showProjectInfoToolStripMenuItem
             // 
+            this.showProjectInfoToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.showProjectInfoToolStripMenuItem.Checked = global::SimpleTools.Properties.Settings.Default.ProjectSideBarVisiblity;
             this.showProjectInfoToolStripMenuItem.CheckOnClick = true;
-            this.showProjectInfoToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.showProjectInfoToolStripMenuItem.Name = "showProjectInfoToolStripMenuItem";
             this.showProjectInfoToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             this.showProjectInfoToolStripMenuItem.Text = "Show Project Info";

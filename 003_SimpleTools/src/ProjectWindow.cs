@@ -179,6 +179,8 @@ namespace SimpleTools
                     Properties.Settings.Default.Save();
                 }
                 
+                // The user has answered the save question, so closing does not ask it again.
+                _Dirty = false;
                 Application.Exit();
                 
                 
@@ -515,7 +517,12 @@ namespace SimpleTools
                 if (dr == DialogResult.Yes)
                 {
                     Program.WriteLog("Saving Changes to currently open project (" + this._Project.Path + "),before opening new project");
-                    this.SaveProject();
+                    // A save that did not happen, such as a cancelled Save As, keeps the current
+                    // project loaded.
+                    if (this.SaveProject() == false)
+                    {
+                        return;
+                    }
                 }
                 else if (dr == DialogResult.Cancel)
                 {
@@ -697,8 +704,8 @@ namespace SimpleTools
             Properties.Settings.Default.RecentFiles = Properties.Settings.Default.RecentFiles;
             Properties.Settings.Default.Save();
 
-            // The menu is trimmed by the same rule so it stays in step with the saved list.
-            if (this.mnuFileOpenRecent.DropDownItems.Count > 9)
+            // The menu is trimmed before its add, so it keeps nine items like the saved list.
+            if (this.mnuFileOpenRecent.DropDownItems.Count >= 9)
             {
                 this.mnuFileOpenRecent.DropDownItems.RemoveAt(0);
             }
@@ -786,6 +793,8 @@ namespace SimpleTools
             StructureCollection sc = SourceBp.Structure.Clone();
             DestBp.Structure = sc;
             Project.Blueprints[DestBpId] = DestBp;
+            _Dirty = true;
+            UpdateTitle();
               
 
 
@@ -960,8 +969,8 @@ namespace SimpleTools
             {
                 this._Project.Authors.Add(d.AuthorName);
                 this.ListAuthors.Items.Add(d.AuthorName);
-                UpdateTitle();
                 _Dirty = true;
+                UpdateTitle();
                 ValidateProject();
             }
             

@@ -53,6 +53,7 @@ namespace SimpleTools
             // Pages are drawn on demand; doc_PrintPage consumes lines from PosInRoles until the
             // page or the list runs out.
             pd.PrintPage += new PrintPageEventHandler(doc_PrintPage);
+            pd.BeginPrint += new PrintEventHandler(doc_BeginPrint);
 
             PrinterSettings printerSettings = new PrinterSettings();
             // Single-sided output is requested here, but the dialog below may hand back different
@@ -68,6 +69,7 @@ namespace SimpleTools
                 if (preview.IsDisposed) { preview = new PrintPreviewDialog(); }
                 preview.Document = pd;
                 preview.ShowDialog();
+                preview.Dispose();
             }
             else
             {
@@ -81,6 +83,15 @@ namespace SimpleTools
                     pd.Print();
                 }
             }
+        }
+
+        /// <summary>
+        /// Resets the read position so that a preview and a later print both start from the first
+        /// line.
+        /// </summary>
+        private void doc_BeginPrint(object sender, PrintEventArgs e)
+        {
+            PosInRoles = 0;
         }
 
         /// <summary>
@@ -122,8 +133,7 @@ namespace SimpleTools
                 e.HasMorePages = false;
         }
         /// <summary>
-        /// The position persists across pages and is never reset in this class, so a second Print
-        /// or preview on the same instance starts past the end of the list.
+        /// The position persists across pages; BeginPrint resets it.
         /// </summary>
         int PosInRoles = 0;
         List<string> lines = new List<string>();

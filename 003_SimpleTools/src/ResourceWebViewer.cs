@@ -116,8 +116,8 @@ namespace SimpleTools
         
             string rv = "";
             Regex r;
-            //Regex to replace links.
-            r = new Regex(@"(href|src)=(""|')(.*)(""|')");
+            //Regex to replace links; the lazy match ends each link at its own closing quote.
+            r = new Regex(@"(href|src)=(""|')(.*?)(""|')");
             MatchEvaluator me = new MatchEvaluator(EvaluateLink);
             rv = r.Replace(input,EvaluateLink);
             

@@ -36,10 +36,14 @@ namespace SimpleTools
                 string line = reader.ReadLine();
                 while (line != null)
                 {
-                    // Each line must have at least six tab-separated fields. A shorter line throws
-                    // IndexOutOfRangeException, which leaves the method with the rows read so far
-                    // kept in Items.
+                    // Each line must have at least six tab-separated fields. A shorter line, such
+                    // as a blank one, is skipped.
                     string[] split = line.Split('\t');
+                    if (split.Length < 6)
+                    {
+                        line = reader.ReadLine();
+                        continue;
+                    }
 
                     RoleDef retVal = new RoleDef();
 
@@ -57,10 +61,9 @@ namespace SimpleTools
                     {
                         if (pairs[i] != "")
                         {
-                            string[] bits = pairs[i].Split('=');
-                            // Only the text before the first and second "=" is used, so a value
-                            // containing "=" is cut short. A duplicate key throws if Properties is
-                            // a dictionary.
+                            string[] bits = pairs[i].Split(new char[] { '=' }, 2);
+                            // The key ends at the first "=", and the value keeps any later "=". A
+                            // duplicate key throws if Properties is a dictionary.
                             retVal.Properties.Add(bits[0], bits[1]);
                         }
                     }

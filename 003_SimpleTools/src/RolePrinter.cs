@@ -79,6 +79,7 @@ namespace SimpleTools
 					pd = new PrintPreviewDialog();
 				pd.Document =  doc;
 				pd.ShowDialog();
+				pd.Dispose();
 			}
 			else
 			{

@@ -68,6 +68,7 @@ namespace SimpleTools
 					pd = new PrintPreviewDialog();
 				pd.Document =  doc;
 				pd.ShowDialog();
+				pd.Dispose();
 			}
 			else
 			{

@@ -15,6 +15,8 @@ namespace SimpleTools.Validators
 		private bool hasMissingVars;
 		private List<string> _usedvars = new List<string>();
 		private List<string> _missingVars = new List<string>();
+		// One generator for all draws: generators made back to back share a time seed.
+		private static Random rnd = new Random();
 
 		public Variabliser(VariableCollection Variables)
 		{
@@ -136,7 +138,6 @@ namespace SimpleTools.Validators
         {
             // rand(min,max) gives a whole number from min to max, both included.
             string[] bounds = Parameters.Split(',');
-            Random rnd = new Random();
             return rnd.Next(int.Parse(bounds[0]), int.Parse(bounds[1]) + 1).ToString();
         }
 
@@ -158,7 +159,6 @@ namespace SimpleTools.Validators
 			// The options are split on the three-character sequence quote, comma, quote; the
 			// quotes that open the first option and close the last are trimmed off.
 			string[] seglist = Options.Split(seperators,StringSplitOptions.None);
-			Random rnd = new Random();
 			int selected = rnd.Next(seglist.Length);
 			return seglist[selected].Trim('"');
 		}
@@ -166,7 +166,10 @@ namespace SimpleTools.Validators
         private string Include(string Parameter)
         {
             // The parameter is run through the full substitution again, placeholders included.
+            // That clears the missing names, so those recorded so far are put back.
+            List<string> missing = new List<string>(MissingVariables);
             string text = Substitute(Parameter);
+            missing.ForEach(RecordMissingVariable);
             return "INCLUDED FILE: " + text;
         }
 

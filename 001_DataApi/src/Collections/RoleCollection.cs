@@ -31,7 +31,7 @@ namespace DataApi.Collections
 		}
 
         /// <summary>
-        /// roleNames is never filled by any method here, so this returns false for every name.
+        /// roleNames holds the name each role had when it was added.
         /// </summary>
         public bool ContainsRoleName(string RoleName)
         {
@@ -58,6 +58,7 @@ namespace DataApi.Collections
 		{
 			RoleDef r = new RoleDef(Name);
 			_roles.Add(r.ID, r);
+			roleNames.Add(Name);
 
 			return r;
 		}
@@ -71,6 +72,7 @@ namespace DataApi.Collections
 			}
 
 			_roles.Add(Role.ID, Role);
+			roleNames.Add(Role.Name);
 		}
 
 		
@@ -78,6 +80,7 @@ namespace DataApi.Collections
 		{
 			if ( _roles.ContainsKey(ID) == true)
 			{
+				roleNames.Remove(_roles[ID].Name);
 				_roles.Remove(ID);
 			}
 		}

@@ -127,13 +127,14 @@ namespace DataApi.Collections
 				return null;
 			}
 			set{
-				if ( ElementId != "" && elementTable.ContainsKey(ElementId) == true )
+				if ( ElementId == "" || elementTable.ContainsKey(ElementId) == false )
 				{
-					throw new Exception("Element already exists");
+					throw new Exception("Element does not exist");
 				}
 				else
 				{
                     _Structure.Find((Element)elementTable[ElementId]).Value = value.Value;
+                    elementTable[ElementId] = value.Value;
 				}
 			}
 		}
@@ -206,10 +207,8 @@ namespace DataApi.Collections
 		 */
 		public void InsertBeforeElement(Element Element, string InsertBeforePoint)
 		{
-			if ( AddElementToTable(Element) == true )
-			{
-                InsertBeforeElement(Element, _Structure.Find((Element)elementTable[InsertBeforePoint]).Value);
-			}
+			// The overload below adds the element to the table.
+            InsertBeforeElement(Element, _Structure.Find((Element)elementTable[InsertBeforePoint]).Value);
 		}
 
 
@@ -218,6 +217,7 @@ namespace DataApi.Collections
             if (AddElementToTable(Element) == true)
             {
                 _Structure.AddBefore(_Structure.Find(InsertBeforePoint), Element);
+                IssueStructureChangedEvent();
             }
 
         }
@@ -228,13 +228,13 @@ namespace DataApi.Collections
 			if ( AddElementToTable(Element) == true)
 			{
                 _Structure.AddAfter(_Structure.Find((Element)elementTable[InsertAfterPoint]), Element);
+                IssueStructureChangedEvent();
 			}
 		}
 
 
         /// <summary>
-        /// Unlike the other inserts, this one never adds the element to the table, so later lookups
-        /// by its ID fail.
+        /// Unlike the other inserts, this one throws when the element's ID is already in use.
         /// </summary>
         public void InsertAfterElement(Element Element, Element InsertAfterPoint)
         {
@@ -242,6 +242,7 @@ namespace DataApi.Collections
             {
                 throw new Exception("ID already in use");
             }
+            elementTable.Add(Element.ID, Element);
 
             _Structure.AddAfter(_Structure.Find(InsertAfterPoint), Element);
             IssueStructureChangedEvent();

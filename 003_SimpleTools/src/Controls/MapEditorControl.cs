@@ -56,8 +56,9 @@ namespace SimpleTools.Controls
                 return;
             }
 
-            // A failed load leaves the previous image and path in place and only sets a message,
-            // so an old map can still show under the error text.
+            // A failed load, a missing or unreadable file among them, leaves the previous image and
+            // path in place and only sets a message, so an old map can still show under the error
+            // text.
             bool loaded = false;
             string extension = System.IO.Path.GetExtension(Path);
             Image i = null;
@@ -65,11 +66,16 @@ namespace SimpleTools.Controls
             {
                 i = Image.FromFile(Path);
                 _MapImagePath = Path;
+                if (_MapImage != null) _MapImage.Dispose();
                 MapImage = i;
                 msg = "";
                 loaded = true;
             }
             catch (OutOfMemoryException)
+            {
+                loaded = false;
+            }
+            catch (System.IO.IOException)
             {
                 loaded = false;
             }
@@ -104,10 +110,16 @@ namespace SimpleTools.Controls
             foreach (string keyname in RK.GetSubKeyNames())
             {
                 Microsoft.Win32.RegistryKey subKey = RK.OpenSubKey(keyname);
-                if (extension.Equals(subKey.GetValue("Extension")))
+                object subKeyExtension = subKey.GetValue("Extension");
+                subKey.Close();
+                if (extension.Equals(subKeyExtension))
+                {
+                    RK.Close();
                     return keyname;
+                }
             }
 
+            RK.Close();
             return "";
         }
 
@@ -119,6 +131,8 @@ namespace SimpleTools.Controls
             get { return _MapImage; }
             set {
                 _MapImage = value;
+                // The marker keeps its place on the source image, so it is scaled to the new one.
+                PlaceIconFromSourceCoordinates(_Coords);
             }
         }
 
@@ -235,9 +249,9 @@ namespace SimpleTools.Controls
             PointF ScaleFactor = GetScaleFactor();
             if (_MapImage != null)
             {
-                // The image is drawn into the clip rectangle, not the client rectangle. On a
-                // partial repaint the whole image is squeezed into the invalidated area.
-                e.Graphics.DrawImage(_MapImage, e.ClipRectangle);
+                // The image is stretched over the whole client rectangle; a partial repaint only
+                // draws the invalidated part of it.
+                e.Graphics.DrawImage(_MapImage, pictureBox1.ClientRectangle);
             }
             if (msg != "")
             {
@@ -261,6 +275,7 @@ namespace SimpleTools.Controls
                 , localRect.Y - DEFAULT_MARKER_SIZE
                 , DEFAULT_MARKER_SIZE * 2
                 , DEFAULT_MARKER_SIZE * 2);
+            p.Dispose();
         }
 
         /// <summary>

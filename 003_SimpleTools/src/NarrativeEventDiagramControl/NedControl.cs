@@ -81,17 +81,24 @@ namespace NarrativeEventDiagramControl
 		/// <summary>
 		/// Draws once on a throwaway 100x100 bitmap only to set imgWidth, then draws again on a
 		/// white bitmap of that width and the box height; the second pass depends on the first.
+		/// Both passes draw unscrolled, so the image holds the whole diagram.
 		/// </summary>
 		public Image GetNedImage()
 		{
+			int scroll = hScrollBar1.Value;
+			hScrollBar1.Value = 0;
 			pictureBox1.Invalidate();
 			Bitmap tempImage = new Bitmap(100, 100);
 			Graphics g = Graphics.FromImage(tempImage);
 			DrawNed(g);
+			g.Dispose();
+			tempImage.Dispose();
 			tempImage = new Bitmap(imgWidth, pictureBox1.Height);
 			g = Graphics.FromImage(tempImage);
 			g.Clear(Color.White);
 			DrawNed(g);
+			g.Dispose();
+			hScrollBar1.Value = scroll;
 			return tempImage;
 		}
 		private void pictureBox1_Paint(object sender, PaintEventArgs e)
@@ -147,8 +154,8 @@ namespace NarrativeEventDiagramControl
 				{
 					DrawStructure(_structure[_structure.StartElementId], graphics, new PointF(x, 20));
 				}
-				// Width is recomputed from the visible pass, so later exports and scrolls use
-				// bounds that include the scroll offset.
+				// Width is recomputed from the visible pass, so it includes the scroll offset;
+				// GetNedImage draws unscrolled to get the whole width.
 				if (_structure.EndElementId != "")
 				{
 					imgWidth = 10 + (int)DrawElements[_structure.EndElementId].Bounds.Right;
@@ -360,10 +367,12 @@ namespace NarrativeEventDiagramControl
 				DrawNonSim(nElement, nDrawInfo, Graphics);
 				if (nDrawInfo.Selected == true)
 				{
-					Graphics.DrawRectangle(new Pen(Color.Yellow, 3), (int)nDrawInfo.Bounds.X - 8, (int)nDrawInfo.Bounds.Y - 4, (int)nDrawInfo.Bounds.Width + 16, (int)nDrawInfo.Bounds.Height + 8);
+					Graphics.DrawRectangle(penSelect, (int)nDrawInfo.Bounds.X - 8, (int)nDrawInfo.Bounds.Y - 4, (int)nDrawInfo.Bounds.Width + 16, (int)nDrawInfo.Bounds.Height + 8);
 					DrawMovementControls(Graphics, nDrawInfo, nElem);
 
 				}
+				pen.Dispose();
+				penSelect.Dispose();
 			}
 			return itemsize;
 		}
@@ -513,7 +522,9 @@ namespace NarrativeEventDiagramControl
 			if ((nElement.Value.ID != _structure.StartElementId && DrawElements.ContainsKey(nElement.Previous.Value.ID)) & (nElem.Level >= 0))
 			{
 				LinkedListNode<Element> prevElement = nElement.Previous;
-				while (prevElement.Value != null)
+				// The walk stops at the head, so leading bars or repeat marks leave a negative
+				// level there and no link is drawn.
+				while (prevElement.Previous != null)
 				{
 					if ((prevElement.Value.Level >= (int)NedLevels.CriticalEvent) | (prevElement == null))
 					{
@@ -555,10 +566,9 @@ namespace NarrativeEventDiagramControl
 
 						if (containsNotUser)
 						{
-							// The multi-file icon depends on the count of the current element's
-							// resources, while the check above looks at the previous element's
-							// resources.
-							if (nElem.Resources.Count > 1)
+							// The multi-file icon shows that the previous element carries more than
+							// one resource.
+							if (prevElement.Value.Resources.Count > 1)
 							{
 								Bitmap resourcesImage = Resources.MultiFileIcon;
 								Point resLoc = new Point((int)(l.Right + 1 + dx / 2 - (resourcesImage.Width / 2)), (int)(l.Top + (l.Bottom - l.Top) / 2 + dy / 2 - (resourcesImage.Height / 2)));
@@ -600,7 +610,6 @@ namespace NarrativeEventDiagramControl
 		private void DrawLinkNpcToStaff(LinkedListNode<Element> nElement, SimpleTools.DrawElementInfo drawInfo, Graphics Graphics)
 		{
 			DataApi.Element nElem = nElement.Value;
-			var temp = Resources.FileIcon;
 			if (nElement.Previous != null && (DrawElements.ContainsKey(nElement.Previous.Value.ID)) & (nElem.Level >= 0))
 			{
 				LinkedListNode<Element> prevElement = nElement.Previous;
@@ -631,6 +640,9 @@ namespace NarrativeEventDiagramControl
 			Pen nPen = new Pen(Brushes.LightGray);
 			nPen.Width = 2;
 			Pen iPen = nPen;
+			// Arrows the element does not get have no hit area.
+			rarrowBounds = Rectangle.Empty;
+			larrowBounds = Rectangle.Empty;
 
 			// The end element gets no right arrow and the start element no left arrow, so they
 			// cannot be moved past the ends of the structure.
@@ -638,8 +650,7 @@ namespace NarrativeEventDiagramControl
 			{
 
 
-				// Hit area for the right arrow; pictureBox1_MouseClick tests against it. It is
-				// only reset when the selection is cleared.
+				// Hit area for the right arrow; pictureBox1_MouseClick tests against it.
 				rarrowBounds = new Rectangle((int)rx - 20, (int)ry - 10, 20, 20);
 				// The arrow turns yellow while the mouse is over it; every mouse move forces a
 				// full repaint so this stays current.
@@ -664,6 +675,8 @@ namespace NarrativeEventDiagramControl
 				gr.DrawLine(iPen, new PointF(lx + 1, ry), new PointF(lx + 10, ry + 10));
 
 			}
+			hPen.Dispose();
+			nPen.Dispose();
 
 		}
 		private void hScrollBar1_Scroll(object sender, ScrollEventArgs e)
@@ -725,8 +738,8 @@ namespace NarrativeEventDiagramControl
 			set
 			{
 				this._SelectedElementId = value;
-				// A null or empty id clears the arrow hit areas and raises the change event with
-				// an empty id, but leaves each element's Selected flag set and does not repaint.
+				// A null or empty id clears the selection and the arrow hit areas, raises the
+				// change event with an empty id and repaints.
 				if ((_SelectedElementId != "") && (_SelectedElementId != null))
 				{
 					foreach (string key in DrawElements.Keys)
@@ -740,9 +753,14 @@ namespace NarrativeEventDiagramControl
 				}
 				else
 				{
+					foreach (string key in DrawElements.Keys)
+					{
+						DrawElements[key].Selected = false;
+					}
 					IssueSelectedItemChangedEvent("");
 					this.rarrowBounds = Rectangle.Empty;
 					this.larrowBounds = Rectangle.Empty;
+					pictureBox1.Refresh();
 				}				
 			}
 		}

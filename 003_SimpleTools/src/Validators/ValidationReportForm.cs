@@ -203,10 +203,9 @@ namespace SimpleTools.Validators
 				{
 					foreach(ListViewItem item in this.ValidationResults.SelectedItems)
 					{
-							// Passes the third sub-item only when a row has exactly three
-							// sub-items; rows built above have four or five, so an empty category
-							// is passed for them.
-							this.JumpTo(item.Text,(item.SubItems.Count == 3 ? item.SubItems[2].Text : ""));
+							// Every row holds name, message, severity and category, so the
+							// category is the fourth sub-item.
+							this.JumpTo(item.Text, item.SubItems[3].Text);
 					}
 				}
 		}
