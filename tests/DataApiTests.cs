@@ -120,29 +120,21 @@ namespace SimpleTools.Tests
             Assert.Null(s[a.ID]);
             Assert.Equal(b.ID, s.StartElementId);
             Assert.Equal(c.ID, s.EndElementId);
-        }
 
-        [Fact]
-        public void StructureFindsElementsInsertedBeforeAnIdOrAfterAnElement()
-        {
-            StructureCollection s = new StructureCollection();
-            Element a = new Element(); a.Name = "a";
-            Element b = new Element(); b.Name = "b";
-            Element c = new Element(); c.Name = "c";
-            s.AddElement(c);
-            s.InsertBeforeElement(a, c.ID);
-            s.InsertAfterElement(b, a);
-            Assert.Equal("abc", string.Concat(s.Select(e => e.Name)));
-            Assert.Same(b, s[b.ID].Value);
-
+            // Inserted before an id or after an element, or put in place of one, an element is
+            // found by its id
             Element d = new Element(); d.Name = "d";
-            s[b.ID] = new System.Collections.Generic.LinkedListNode<Element>(d);
-            Assert.Equal("adc", string.Concat(s.Select(e => e.Name)));
-            Assert.Same(d, s[b.ID].Value);
+            Element e2 = new Element(); e2.Name = "e";
+            s.InsertBeforeElement(a, c.ID);
+            s.InsertAfterElement(d, a);
+            Assert.Equal("badc", string.Concat(s.Select(e => e.Name)));
+            Assert.Same(d, s[d.ID].Value);
+            s[d.ID] = new System.Collections.Generic.LinkedListNode<Element>(e2);
+            Assert.Equal("baec", string.Concat(s.Select(e => e.Name)));
+            Assert.Same(e2, s[d.ID].Value);
             Assert.Throws<Exception>(() => s["none"] = new System.Collections.Generic.LinkedListNode<Element>(d));
-
-            s.RemoveElement(b.ID);
-            Assert.Equal("ac", string.Concat(s.Select(e => e.Name)));
+            s.RemoveElement(d.ID);
+            Assert.Equal("bac", string.Concat(s.Select(e => e.Name)));
         }
 
         [Fact]

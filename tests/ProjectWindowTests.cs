@@ -47,6 +47,20 @@ namespace SimpleTools.Tests
         }
 
         [Fact]
+        public void ADamagedManifestIsReportedAndTheProjectKept()
+        {
+            string damaged = NewFolder();
+            Directory.CreateDirectory(damaged);
+            File.WriteAllText(Path.Combine(damaged, "manifest.xml"), "<Project><name>Demo</nam");
+            Project current = pw.Project;
+
+            Ui.Answering(() => Ui.Call(pw, "OpenProject", damaged),
+                f => f.DialogResult = DialogResult.OK);
+
+            Assert.Same(current, pw.Project);
+        }
+
+        [Fact]
         public void CopyingAStructureToANewBlueprintMarksTheProjectChanged()
         {
             Blueprint source = pw.Project.Blueprints.Single();

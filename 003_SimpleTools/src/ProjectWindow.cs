@@ -609,6 +609,12 @@ namespace SimpleTools
                 MessageBox.Show(Properties.Resources.NO_PROJECT_AT_LOCATION, Properties.Resources.NO_PROJECT_AT_LOCATION_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
+            catch (InvalidOperationException)
+            {
+                // The manifest is there but does not read as a project
+                Program.WriteLog(string.Format(Properties.Resources.FailedProjectOpen, Path));
+                MessageBox.Show(string.Format(Properties.Resources.FailedProjectOpen, Path));
+            }
             
 
            
