@@ -61,8 +61,8 @@ namespace SimpleTools.Tests
             {
                 timer.Dispose();
             }
-            Xunit.Assert.Empty(unexpected);
-            Xunit.Assert.Empty(answers);
+            Assert.Empty(unexpected);
+            Assert.Empty(answers);
         }
 
         public static object Call(object Target, string Method, params object[] Args)
