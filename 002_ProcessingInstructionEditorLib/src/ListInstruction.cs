@@ -109,17 +109,17 @@ namespace ProcessingInstructionEditorLib
         /// </summary>
         protected string GetFormula()
         {
-            List<string> items_sb = new List<string>();
+            List<string> quotedItems = new List<string>();
             string item = "";
 
             foreach (string itemstring in items.Items)
             {
                 item = "\"" + itemstring + "\"";
-                items_sb.Add(item);
+                quotedItems.Add(item);
             }
 
-            string[] items_array = new string[items_sb.Count];
-            items_sb.CopyTo(items_array);
+            string[] items_array = new string[quotedItems.Count];
+            quotedItems.CopyTo(items_array);
 
             return "#select(" + String.Join(",", items_array) + ")";
         }

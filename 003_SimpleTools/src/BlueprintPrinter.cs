@@ -98,7 +98,7 @@ namespace SimpleTools
         /// </summary>
         private void doc_BeginPrint(object sender, PrintEventArgs e)
         {
-            PosInRoles = 0;
+            PosInLines = 0;
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace SimpleTools
             int i = 0;
 
             while (i < linesPerPage &&
-                PosInRoles < lines.Count)
+                PosInLines < lines.Count)
             {
 
                 float yPos = e.MarginBounds.Top + (i *
@@ -124,22 +124,22 @@ namespace SimpleTools
 
 
                 // Draws the string on the page
-                e.Graphics.DrawString(lines[PosInRoles],
+                e.Graphics.DrawString(lines[PosInLines],
                     SystemFonts.DefaultFont, System.Drawing.Brushes.Black,
                     e.MarginBounds.Left, yPos);
 
-                PosInRoles++;
+                PosInLines++;
                 i++;
             }
 
             // HasMorePages stays true until every line has been drawn; this is the only thing that
             // stops page requests.
-            if (PosInRoles < lines.Count)
+            if (PosInLines < lines.Count)
                 e.HasMorePages = true;
             else
                 e.HasMorePages = false;
         }
-        int PosInRoles = 0;
+        int PosInLines = 0;
         List<string> lines = new List<string>();
 
         #endregion

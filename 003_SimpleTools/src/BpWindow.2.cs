@@ -480,13 +480,13 @@ namespace SimpleTools {
                 path = System.IO.Path.Combine( path, this.bp.ID );
                 path = System.IO.Path.Combine( path, resource.Content );
 
-                SimpleTools.Validators.Variabliser var = new SimpleTools.Validators.Variabliser( this.bp.Variables );
+                SimpleTools.Validators.Variabliser variabliser = new SimpleTools.Validators.Variabliser( this.bp.Variables );
                 //read the Content of the file
                 StreamReader sr = new StreamReader( path );
                 string formattedContent = sr.ReadToEnd();
                 sr.Close();
                 //convert it to a substituted value
-                string substCnt = var.Substitute( formattedContent );
+                string substCnt = variabliser.Substitute( formattedContent );
                 //save it to a temp file
                 string tempfilename = System.IO.Path.GetTempFileName();
                 //change the extension; the empty file made for the name is not needed

@@ -59,7 +59,7 @@ namespace SimpleTools
 
 		public void GenerateDoc(ResourceDef resourceDef)
 		{
-			string retVal = "";
+			string text = "";
 
 			// Only HTML and RTF resources produce a file, and the check ignores case. A null
 			// ContentType throws here.
@@ -70,11 +70,11 @@ namespace SimpleTools
 				// when it is already rooted.
 				string filename = System.IO.Path.Combine(basePath, resourceDef.Content);
 				System.IO.StreamReader sr = new System.IO.StreamReader(filename);
-				retVal = sr.ReadToEnd();
+				text = sr.ReadToEnd();
 				sr.Close();
 
-				Variabliser var = new Variabliser(_blueprint.Variables);
-				string result = var.Substitute(retVal);
+				Variabliser variabliser = new Variabliser(_blueprint.Variables);
+				string result = variabliser.Substitute(text);
 
 				string docName = resourceDef.Name;
 				string ext = LookUpMimeExtension(resourceDef.ContentType);

@@ -40,14 +40,14 @@ namespace SimpleTools
         /// </summary>
         private void Walk(IValidator v)
         {
-            foreach (Problem child in v.Problems)
+            foreach (Problem problem in v.Problems)
             {
                 lines.Add("*");
-                lines.Add("Message: " + child.Message);
-                lines.Add("Severity: " + child.Severity.ToString());
-                lines.Add("ID:" + child.ID);
-                lines.Add("Name: " + child.Name);
-                lines.Add("Category: " + child.Category);
+                lines.Add("Message: " + problem.Message);
+                lines.Add("Severity: " + problem.Severity.ToString());
+                lines.Add("ID:" + problem.ID);
+                lines.Add("Name: " + problem.Name);
+                lines.Add("Category: " + problem.Category);
                 lines.Add("");
             }
             // Recursion visits a validator's own problems before those of its children, so parent
@@ -65,7 +65,7 @@ namespace SimpleTools
             lines = new List<string>();
             // Reset here and again before printing, because a preview consumes all lines and would
             // otherwise leave nothing for the printer.
-            PosInRoles = 0;
+            PosInLines = 0;
             lines.Add("Issues List");
             lines.Add("");
             Walk(_pv);
@@ -98,7 +98,7 @@ namespace SimpleTools
                 {
                     // Get the Printer settings from the PrintDlg.
                     pd.PrinterSettings = printDlg.PrinterSettings;
-                    PosInRoles = 0;
+                    PosInLines = 0;
                     // Mono's preview leaves its own controller on the document, which prints nothing
                     pd.PrintController = new StandardPrintController();
                     pd.Print();
@@ -112,7 +112,7 @@ namespace SimpleTools
         /// </summary>
         private void doc_BeginPrint(object sender, PrintEventArgs e)
         {
-            PosInRoles = 0;
+            PosInLines = 0;
         }
 
         void doc_PrintPage(object sender, PrintPageEventArgs e)
@@ -126,7 +126,7 @@ namespace SimpleTools
             int i = 0;
 
             while (i < linesPerPage &&
-                PosInRoles < lines.Count)
+                PosInLines < lines.Count)
             {
 
                 float yPos = e.MarginBounds.Top + (i *
@@ -135,27 +135,27 @@ namespace SimpleTools
                 // The marker line and the line after it share one row: the box is drawn, the
                 // position skips the marker, and the following Message line is printed beside it.
                 // The box is 2.5 lines tall, so it also spans part of the next two rows.
-                if (lines[PosInRoles] == "*")
+                if (lines[PosInLines] == "*")
                 {
                     e.Graphics.DrawRectangle(Pens.Black, e.MarginBounds.Left, yPos, 25f, SystemFonts.DefaultFont.GetHeight(e.Graphics) * 2.5f);
-                    PosInRoles++;
+                    PosInLines++;
                 }
 
                 // Draws the string on the page
-                e.Graphics.DrawString(lines[PosInRoles],
+                e.Graphics.DrawString(lines[PosInLines],
                     SystemFonts.DefaultFont, System.Drawing.Brushes.Black,
                     e.MarginBounds.Left + 30, yPos);
 
-                PosInRoles++;
+                PosInLines++;
                 i++;
             }
 
-            if (PosInRoles < lines.Count)
+            if (PosInLines < lines.Count)
                 e.HasMorePages = true;
             else
                 e.HasMorePages = false;
         }
-        int PosInRoles = 0;
+        int PosInLines = 0;
         List<string> lines = new List<string>();
 
         #endregion

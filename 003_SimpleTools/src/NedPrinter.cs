@@ -93,35 +93,35 @@ namespace SimpleTools
 			Image i = _data;
 
 			int excess;
-			long pageswidth ;
+			long totalPages ;
 
-			Rectangle destRect;
+			Rectangle srcRect;
 			string text;
 			System.Drawing.SizeF strSize;
 			
 			// Page count rounded up. A 2500-pixel image with a 1000-unit margin width gives 2
 			// remainder 500, so 3 pages.
-			pageswidth = Math.DivRem(i.Width, e.MarginBounds.Width, out excess);
+			totalPages = Math.DivRem(i.Width, e.MarginBounds.Width, out excess);
 
 			if(excess != 0)
-				pageswidth++;
+				totalPages++;
 
 			// The division is integral before conversion to float, so 2500 / 3 gives a step of
 			// 833.
-			float units = i.Width / pageswidth;
+			float units = i.Width / totalPages;
 
 
 			int start = (int)(pageCounter * units);
 
 			// This is the source rectangle in image pixels. Its size matches the margin area, so
 			// the image is drawn one pixel per page unit.
-			destRect = new Rectangle(start, 0, e.MarginBounds.Width, e.MarginBounds.Height);
-			e.Graphics.DrawImage(i, e.MarginBounds, destRect, GraphicsUnit.Pixel);	
+			srcRect = new Rectangle(start, 0, e.MarginBounds.Width, e.MarginBounds.Height);
+			e.Graphics.DrawImage(i, e.MarginBounds, srcRect, GraphicsUnit.Pixel);	
 			e.Graphics.DrawString("Narrative Event Diagram: " + _name, System.Drawing.SystemFonts.DefaultFont, System.Drawing.Brushes.Black,
 				new PointF(e.MarginBounds.Left, e.MarginBounds.Top));
 			
 			//Do the footer
-			text = "Page " + (pageCounter+1) + " of " + pageswidth;
+			text = "Page " + (pageCounter+1) + " of " + totalPages;
 			strSize = e.Graphics.MeasureString(text, System.Drawing.SystemFonts.DefaultFont);
 			e.Graphics.DrawString(text, System.Drawing.SystemFonts.DefaultFont, System.Drawing.Brushes.Black,
 				new PointF(e.MarginBounds.Right - strSize.Width, e.MarginBounds.Bottom 
@@ -130,7 +130,7 @@ namespace SimpleTools
 			// pageCounter persists across PrintPage calls. BeginPrint and EndPrint reset it, so
 			// every print or preview run starts from page one.
 			pageCounter++;
-			if(pageCounter < pageswidth)
+			if(pageCounter < totalPages)
 			{
 				e.HasMorePages = true;
 				return;

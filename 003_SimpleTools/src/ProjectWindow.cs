@@ -431,26 +431,26 @@ namespace SimpleTools
 
             // Levels cycle through 0, 1, 2, 3 and then back to 0, so item i gets level i % 4. For
             // example, "Item 5" is at level 1.
-            int lelevel=0;
+            int level=0;
             
             for (int i = 0; i < 100; i++)
             {
                 Element e3 = new Element();
                 e3.Name = "Item " + i.ToString();
-                e3.Level = lelevel;
+                e3.Level = level;
                 
                 
                 // Each item is inserted after the previous one, so the 100 items stay in order
                 // after the second element.
                 bp.Structure.InsertAfterElement(e3, prev);
                 prev = e3;
-                if (lelevel + 1 > 3)
+                if (level + 1 > 3)
                 {
-                    lelevel = 0;
+                    level = 0;
                 }
                 else
                 {
-                    lelevel++;
+                    level++;
                 }
                 
             }
@@ -1159,7 +1159,7 @@ namespace SimpleTools
                 SimpleTools.Dialogs.SelectRolesDialog srd = new SimpleTools.Dialogs.SelectRolesDialog(SrcBlueprint.Roles);
                 if (srd.ShowDialog(this) == DialogResult.OK)
                 {
-                    foreach(string rid in srd.SelectedResourceIds)
+                    foreach(string rid in srd.SelectedRoleIds)
                     {
                         // Roles are copied for the same reason as resources.
                         DestinationBlueprint.Roles.AddRole(SrcBlueprint.Roles[rid].Copy());

@@ -50,7 +50,7 @@ namespace SimpleTools
             }
             lines.Add("--------------------------------------");
 
-            // Pages are drawn on demand; doc_PrintPage consumes lines from PosInRoles until the
+            // Pages are drawn on demand; doc_PrintPage consumes lines from PosInLines until the
             // page or the list runs out.
             pd.PrintPage += new PrintPageEventHandler(doc_PrintPage);
             pd.BeginPrint += new PrintEventHandler(doc_BeginPrint);
@@ -91,7 +91,7 @@ namespace SimpleTools
         /// </summary>
         private void doc_BeginPrint(object sender, PrintEventArgs e)
         {
-            PosInRoles = 0;
+            PosInLines = 0;
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace SimpleTools
             int i = 0;
 
             while (i < linesPerPage &&
-                PosInRoles < lines.Count)
+                PosInLines < lines.Count)
             {
 
                 float yPos = e.MarginBounds.Top + (i *
@@ -117,17 +117,17 @@ namespace SimpleTools
 
 
                 // Draws the string on the page
-                e.Graphics.DrawString(lines[PosInRoles],
+                e.Graphics.DrawString(lines[PosInLines],
                     SystemFonts.DefaultFont, System.Drawing.Brushes.Black,
                     e.MarginBounds.Left, yPos);
 
-                PosInRoles++;
+                PosInLines++;
                 i++;
             }
 
             // Asking for another page only while lines remain is what ends the print loop; leaving
             // it true would keep requesting pages.
-            if (PosInRoles < lines.Count)
+            if (PosInLines < lines.Count)
                 e.HasMorePages = true;
             else
                 e.HasMorePages = false;
@@ -135,7 +135,7 @@ namespace SimpleTools
         /// <summary>
         /// The position persists across pages; BeginPrint resets it.
         /// </summary>
-        int PosInRoles = 0;
+        int PosInLines = 0;
         List<string> lines = new List<string>();
 
         #endregion

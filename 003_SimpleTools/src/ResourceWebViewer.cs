@@ -20,7 +20,7 @@ namespace SimpleTools
         private ToolStripButton ToggleCodesBtn;
         private DataApi.Blueprint _Blueprint = null;
         private string _BasePath = "";
-        private Validators.Variabliser _variablisers;
+        private Validators.Variabliser _variabliser;
         private string _currentResourceId = "";
 
 
@@ -52,7 +52,7 @@ namespace SimpleTools
                 // Setting the blueprint rebuilds the substitution helper from its variables, so a
                 // null blueprint throws here.
                 _Blueprint = value;
-                _variablisers = new Variabliser(_Blueprint.Variables);
+                _variabliser = new Variabliser(_Blueprint.Variables);
             }
         }
 
@@ -73,17 +73,16 @@ namespace SimpleTools
         {
             // The id is remembered before loading so Reload and Show Codes can reopen the same
             // resource.
-            string RefId = ResourceId;
             this._currentResourceId = ResourceId;
-            DataApi.ResourceDef ft = _Blueprint.Resources[RefId];
+            DataApi.ResourceDef resource = _Blueprint.Resources[ResourceId];
             // Content is read as a path relative to BasePath; Path.Combine returns Content alone
             // when it is already rooted.
-            string Path = System.IO.Path.Combine(this._BasePath, ft.Content);
+            string Path = System.IO.Path.Combine(this._BasePath, resource.Content);
             string text = System.IO.File.ReadAllText(Path);
             // The toggle state is read on every open, so changing it only shows after the page is
             // reloaded.
-            _variablisers.ShowCodes = this.ToggleCodesBtn.Checked;
-            string OutputText = _variablisers.Substitute(text);
+            _variabliser.ShowCodes = this.ToggleCodesBtn.Checked;
+            string OutputText = _variabliser.Substitute(text);
             // Variables are substituted before links are rewritten, so links produced by
             // substitution are rewritten too.
             OutputText = ReplaceLinks(OutputText);

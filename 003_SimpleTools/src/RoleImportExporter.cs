@@ -45,13 +45,13 @@ namespace SimpleTools
                         continue;
                     }
 
-                    RoleDef retVal = new RoleDef();
+                    RoleDef role = new RoleDef();
 
-                    retVal.Name = split[0];
-                    retVal.NameVariable = split[1];
-                    retVal.AddressVariable = split[2];
-                    retVal.PhysicalAddressVariable = split[3];
-                    retVal.DirectoryVariable = split[4];
+                    role.Name = split[0];
+                    role.NameVariable = split[1];
+                    role.AddressVariable = split[2];
+                    role.PhysicalAddressVariable = split[3];
+                    role.DirectoryVariable = split[4];
 
                     //parse properties shortcut
                     string[] pairs = split[5].Split('|');
@@ -64,11 +64,11 @@ namespace SimpleTools
                             string[] bits = pairs[i].Split(new char[] { '=' }, 2);
                             // The key ends at the first "=", and the value keeps any later "=". A
                             // duplicate key throws if Properties is a dictionary.
-                            retVal.Properties.Add(bits[0], bits[1]);
+                            role.Properties.Add(bits[0], bits[1]);
                         }
                     }
 
-                    _items.Add(retVal);
+                    _items.Add(role);
 
                     line = reader.ReadLine();
                 }

@@ -14,7 +14,7 @@ namespace SimpleTools
 		/// <summary>
 		/// Index into lines of the next line to print. It persists across PrintPage calls.
 		/// </summary>
-		int PosInRoles;
+		int PosInLines;
 		List<string> lines = new List<string>();
 
 		public RolePrinter(RoleCollection roles)
@@ -101,7 +101,7 @@ namespace SimpleTools
 		/// </summary>
 		private void doc_BeginPrint(object sender, PrintEventArgs e)
 		{
-			PosInRoles = 0;
+			PosInLines = 0;
 		}
 
 		private void doc_PrintPage(object sender, PrintPageEventArgs e)
@@ -112,18 +112,18 @@ namespace SimpleTools
 
 			nLinesPerPage = e.MarginBounds.Height / SystemFonts.DefaultFont.GetHeight(e.Graphics);
 
-			for (; (i < nLinesPerPage && PosInRoles<lines.Count); i++)
+			for (; (i < nLinesPerPage && PosInLines<lines.Count); i++)
 			{
 				yPos = e.MarginBounds.Top + (i * SystemFonts.DefaultFont.GetHeight(e.Graphics));
-				e.Graphics.DrawString(lines[PosInRoles], SystemFonts.DefaultFont, Brushes.Black, 
+				e.Graphics.DrawString(lines[PosInLines], SystemFonts.DefaultFont, Brushes.Black, 
 					e.MarginBounds.Left, yPos);
 
-				PosInRoles++;
+				PosInLines++;
 			}
 
 			// More pages are requested while unprinted lines remain. An empty role list still
 			// prints one blank page.
-			if (PosInRoles < lines.Count)
+			if (PosInLines < lines.Count)
 			{
 				e.HasMorePages = true;
 			}

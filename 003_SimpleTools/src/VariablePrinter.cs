@@ -15,7 +15,7 @@ namespace SimpleTools
 		/// Index into lines of the next line to print. It persists across PrintPage calls and
 		/// BeginPrint resets it.
 		/// </summary>
-		int PosInRoles;
+		int PosInLines;
 		List<string> lines = new List<string>();
 
 		public VariablePrinter(VariableCollection Vars)
@@ -90,7 +90,7 @@ namespace SimpleTools
 		/// </summary>
 		private void doc_BeginPrint(object sender, PrintEventArgs e)
 		{
-			PosInRoles = 0;
+			PosInLines = 0;
 		}
 
 		private void doc_PrintPage(object sender, PrintPageEventArgs e)
@@ -103,16 +103,16 @@ namespace SimpleTools
 			// loop test.
 			nLinesPerPage = e.MarginBounds.Height / SystemFonts.DefaultFont.GetHeight(e.Graphics);
 
-			for (; (i < nLinesPerPage && PosInRoles<lines.Count); i++)
+			for (; (i < nLinesPerPage && PosInLines<lines.Count); i++)
 			{
 				yPos = e.MarginBounds.Top + (i * SystemFonts.DefaultFont.GetHeight(e.Graphics));
-				e.Graphics.DrawString(lines[PosInRoles], SystemFonts.DefaultFont, Brushes.Black, 
+				e.Graphics.DrawString(lines[PosInLines], SystemFonts.DefaultFont, Brushes.Black, 
 					e.MarginBounds.Left, yPos);
 
-				PosInRoles++;
+				PosInLines++;
 			}
 
-			if (PosInRoles < lines.Count)
+			if (PosInLines < lines.Count)
 			{
 				e.HasMorePages = true;
 			}

@@ -42,8 +42,8 @@ namespace DataApi.Collections
         {
             try
             {
-                ResourceDef bp = (ResourceDef)o;
-                AddResource(bp);
+                ResourceDef resource = (ResourceDef)o;
+                AddResource(resource);
             }
             catch (InvalidCastException)
             { }
@@ -51,19 +51,19 @@ namespace DataApi.Collections
 
         public ResourceDef AddResource(string Name)
         {
-            ResourceDef bp = new ResourceDef(Name);
-            AddResource(bp);
-            return bp;
+            ResourceDef resource = new ResourceDef(Name);
+            AddResource(resource);
+            return resource;
         }
         /// <summary>
         /// IDs must be unique within the collection; a duplicate throws instead of replacing the
         /// existing entry.
         /// </summary>
-        public void AddResource(ResourceDef bp)
+        public void AddResource(ResourceDef resource)
         {
-            if (_Resources.ContainsKey(bp.ID))
+            if (_Resources.ContainsKey(resource.ID))
                 throw new Exception("Resource ID Conflict. ID already used in blueprint");
-            _Resources.Add(bp.ID, bp);
+            _Resources.Add(resource.ID, resource);
         }
 
         public void Remove(string ID)
@@ -112,11 +112,11 @@ namespace DataApi.Collections
             ResourceDef.IndexCounter = 0;
             int i = 0;
             _Resources.Clear();
-            foreach(ResourceDef myPort in NewR)
+            foreach(ResourceDef resource in NewR)
             {
-                myPort.ID = "RES_" + i;
+                resource.ID = "RES_" + i;
                 i++;
-                _Resources.Add(myPort.ID, myPort);
+                _Resources.Add(resource.ID, resource);
             }
             // Leaves the shared counter at the next free number so later resources do not collide
             // with the renumbered ones.

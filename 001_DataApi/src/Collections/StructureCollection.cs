@@ -252,26 +252,26 @@ namespace DataApi.Collections
 		/*
 		 * move and remove methods
 		 */
-		public void MoveLeft (Element elementId)
+		public void MoveLeft (Element element)
 		{
-			LinkedListNode<Element> target = _Structure.Find(elementId).Previous;
+			LinkedListNode<Element> target = _Structure.Find(element).Previous;
 			if (target == null)
 				return;
-			_Structure.Remove(elementId);
-			_Structure.AddBefore(target, elementId);
+			_Structure.Remove(element);
+			_Structure.AddBefore(target, element);
             IssueStructureChangedEvent();
         }
 
 		/// <summary>
 		/// Mirror of MoveLeft; the last element stays where it is.
 		/// </summary>
-		public void MoveRight(Element elementid)
+		public void MoveRight(Element element)
 		{
-			LinkedListNode<Element> target = _Structure.Find(elementid).Next;
+			LinkedListNode<Element> target = _Structure.Find(element).Next;
 			if (target == null)
 				return;
-			_Structure.Remove(elementid);
-			_Structure.AddAfter(target, elementid);
+			_Structure.Remove(element);
+			_Structure.AddAfter(target, element);
             IssueStructureChangedEvent();
         }
 

@@ -260,19 +260,19 @@ namespace SimpleTools.Controls
 
             // The marker is drawn even when there is no image, at whatever client point was last
             // computed.
-            PointF localRect = new PointF(_ClientCoords.X, _ClientCoords.Y);
+            PointF marker = new PointF(_ClientCoords.X, _ClientCoords.Y);
 
             Pen p = new Pen(_MarkerColor, 2);
 
             //draw target
             e.Graphics.DrawEllipse(p
-                , localRect.X - DEFAULT_MARKER_SIZE / 2
-                , localRect.Y - DEFAULT_MARKER_SIZE / 2
+                , marker.X - DEFAULT_MARKER_SIZE / 2
+                , marker.Y - DEFAULT_MARKER_SIZE / 2
                 , DEFAULT_MARKER_SIZE
                 , DEFAULT_MARKER_SIZE);
             e.Graphics.DrawEllipse(p
-                , localRect.X - DEFAULT_MARKER_SIZE
-                , localRect.Y - DEFAULT_MARKER_SIZE
+                , marker.X - DEFAULT_MARKER_SIZE
+                , marker.Y - DEFAULT_MARKER_SIZE
                 , DEFAULT_MARKER_SIZE * 2
                 , DEFAULT_MARKER_SIZE * 2);
             p.Dispose();

@@ -18,7 +18,7 @@ namespace SimpleTools.Dialogs
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private string[] selectedResourceIds = new string[] {};
+        private string[] selectedRoleIds = new string[] {};
 
         public SelectRolesDialog(DataApi.Collections.RoleCollection Roles)
         {
@@ -37,11 +37,11 @@ namespace SimpleTools.Dialogs
 
         #region Public Properties
         /// <summary>
-        /// IDs of the checked roles, set when OK is clicked. Named as in SelectResourceDialog.
+        /// IDs of the checked roles, set when OK is clicked.
         /// </summary>
-        public string[] SelectedResourceIds
+        public string[] SelectedRoleIds
         {
-            get { return selectedResourceIds; }
+            get { return selectedRoleIds; }
         }
         #endregion
 
@@ -123,7 +123,7 @@ namespace SimpleTools.Dialogs
             {
                 ids.Add(item.Id);
             }
-            selectedResourceIds = ids.ToArray();
+            selectedRoleIds = ids.ToArray();
             this.DialogResult = DialogResult.OK;
         }
 

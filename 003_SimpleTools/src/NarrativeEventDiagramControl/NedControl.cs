@@ -250,8 +250,8 @@ namespace NarrativeEventDiagramControl
 			SizeF itemsize = new SizeF(barLabelSize.Width + 6, pictureBox1.Height - (int)barLabelSize.Height);
 			int temp1 = pictureBox1.Height;
 			int temp2 = (int)barLabelSize.Height;
-			RectangleF ImageSize = new RectangleF((int)Origin.X, (int)barLabelSize.Height * 4, (int)itemsize.Width, (int)itemsize.Height);
-			SimpleTools.DrawElementInfo nDrawInfo = GetDrawInfo(e, ImageSize);
+			RectangleF itemBounds = new RectangleF((int)Origin.X, (int)barLabelSize.Height * 4, (int)itemsize.Width, (int)itemsize.Height);
+			SimpleTools.DrawElementInfo nDrawInfo = GetDrawInfo(e, itemBounds);
 			if (draw)
 			{
 				Brush brush = Brushes.White;
@@ -317,7 +317,7 @@ namespace NarrativeEventDiagramControl
 		}
 		private SizeF DrawElement(LinkedListNode<Element> nElement, Graphics Graphics, PointF Origin, bool Draw)
 		{
-			bool donotlike = false;
+			bool noPerformer = false;
 			Element nElem = nElement.Value;
 			string elementTitle = (nElem.Name != "") ? nElem.Name : nElem.ID;
 			// NPC elements show their performer in angle brackets above the title; an empty
@@ -327,19 +327,19 @@ namespace NarrativeEventDiagramControl
 				string performer = (nElem.Performer != "") ? nElem.Performer : "No Performer";
 				if (nElem.Performer == "")
 				{
-					donotlike = true;
+					noPerformer = true;
 				}
 				elementTitle = string.Format("<{0}>\n{1}", performer, elementTitle);
 			}
-			SizeF lable = Graphics.MeasureString(elementTitle, SystemFonts.DefaultFont);
-			SizeF itemsize = new SizeF(lable.Width + 6, lable.Height + 2);
-			RectangleF ImageSize = new RectangleF((int)Origin.X, (int)(Origin.Y - itemsize.Height / 2), (int)itemsize.Width, (int)itemsize.Height);
-			SimpleTools.DrawElementInfo nDrawInfo = GetDrawInfo(nElem, ImageSize);
+			SizeF titleSize = Graphics.MeasureString(elementTitle, SystemFonts.DefaultFont);
+			SizeF itemsize = new SizeF(titleSize.Width + 6, titleSize.Height + 2);
+			RectangleF itemBounds = new RectangleF((int)Origin.X, (int)(Origin.Y - itemsize.Height / 2), (int)itemsize.Width, (int)itemsize.Height);
+			SimpleTools.DrawElementInfo nDrawInfo = GetDrawInfo(nElem, itemBounds);
 			if (Draw)
 			{
 				Brush brush = Brushes.White;
 				Brush textBrush = Brushes.Black;
-				Brush donotlikeBrush = Brushes.Red;
+				Brush noPerformerBrush = Brushes.Red;
 
 				Pen pen = new Pen(Color.Black, 1);
 				Pen penSelect = new Pen(Color.Yellow, 3);
@@ -350,10 +350,10 @@ namespace NarrativeEventDiagramControl
 					brush = Brushes.LightGray;
 				}
 				PointF textPoint = new PointF(nDrawInfo.Bounds.X + 3, nDrawInfo.Bounds.Y);
-				if (donotlike)
+				if (noPerformer)
 				{
 					textBrush = Brushes.Yellow;
-					Graphics.FillRectangle(donotlikeBrush, (int)nDrawInfo.Bounds.X, (int)nDrawInfo.Bounds.Y, (int)nDrawInfo.Bounds.Width, (int)nDrawInfo.Bounds.Height);
+					Graphics.FillRectangle(noPerformerBrush, (int)nDrawInfo.Bounds.X, (int)nDrawInfo.Bounds.Y, (int)nDrawInfo.Bounds.Width, (int)nDrawInfo.Bounds.Height);
 				}
 				else
 				{
@@ -379,7 +379,7 @@ namespace NarrativeEventDiagramControl
 
 		private SizeF DrawStaff(LinkedListNode<Element> nElement, Graphics Graphics, PointF Origin, bool Draw)
 		{
-			bool donotlike = false;
+			bool noPerformer = false;
 			Element nElem = nElement.Value;
 			string elementTitle = (nElem.Name != "") ? nElem.Name : nElem.ID;
 			if (nElem.Level == 2)
@@ -387,13 +387,13 @@ namespace NarrativeEventDiagramControl
 				string performer = (nElem.Performer != "") ? nElem.Performer : "No Performer";
 				if (nElem.Performer == "")
 				{
-					donotlike = true;
+					noPerformer = true;
 				}
 				elementTitle = string.Format("<{0}>\n{1}", performer, elementTitle);
 			}
-			SizeF lable = Graphics.MeasureString(elementTitle, SystemFonts.DefaultFont);
-			SizeF itemsize = new SizeF(lable.Width + 6, lable.Height + 2);
-			RectangleF ImageSize = new RectangleF((int)Origin.X, (int)(Origin.Y - itemsize.Height / 2), (int)itemsize.Width, (int)itemsize.Height);
+			SizeF titleSize = Graphics.MeasureString(elementTitle, SystemFonts.DefaultFont);
+			SizeF itemsize = new SizeF(titleSize.Width + 6, titleSize.Height + 2);
+			RectangleF itemBounds = new RectangleF((int)Origin.X, (int)(Origin.Y - itemsize.Height / 2), (int)itemsize.Width, (int)itemsize.Height);
 
 			#region drawnpctostaff
 			// Assumes a previous node exists; a level 301 element at the head of the list would
@@ -403,18 +403,18 @@ namespace NarrativeEventDiagramControl
 				SimpleTools.DrawElementInfo prvInfo = DrawElements[nElement.Previous.Value.ID];
 				// Centers the staff box over the NPC box before it. Example: an NPC box 120 wide
 				// and a staff box 80 wide shifts the staff box right by (120 - 80) / 2 = 20.
-				float dif = prvInfo.Bounds.Width - ImageSize.Width;
+				float dif = prvInfo.Bounds.Width - itemBounds.Width;
 				dif /= 2;
 				float left = Origin.X + dif;
-				ImageSize = new RectangleF((int)left, (int)(Origin.Y - itemsize.Height / 2), (int)itemsize.Width, (int)itemsize.Height);
+				itemBounds = new RectangleF((int)left, (int)(Origin.Y - itemsize.Height / 2), (int)itemsize.Width, (int)itemsize.Height);
 			}
 			#endregion
-			SimpleTools.DrawElementInfo nDrawInfo = GetDrawInfo(nElem, ImageSize);
+			SimpleTools.DrawElementInfo nDrawInfo = GetDrawInfo(nElem, itemBounds);
 			if (Draw)
 			{
 				Brush brush = Brushes.White;
 				Brush textBrush = Brushes.Black;
-				Brush donotlikeBrush = Brushes.Red;
+				Brush noPerformerBrush = Brushes.Red;
 
 				Pen pen = new Pen(Color.Black, 1);
 				Pen penSelect = new Pen(Color.Yellow, 3);
@@ -425,9 +425,9 @@ namespace NarrativeEventDiagramControl
 					brush = Brushes.LightGray;
 				}
 				PointF textPoint = new PointF(nDrawInfo.Bounds.X + 3, nDrawInfo.Bounds.Y);
-				if (donotlike)
+				if (noPerformer)
 				{
-					Graphics.FillRectangle(donotlikeBrush, (int)nDrawInfo.Bounds.X, (int)nDrawInfo.Bounds.Y, (int)nDrawInfo.Bounds.Width, (int)nDrawInfo.Bounds.Height);
+					Graphics.FillRectangle(noPerformerBrush, (int)nDrawInfo.Bounds.X, (int)nDrawInfo.Bounds.Y, (int)nDrawInfo.Bounds.Width, (int)nDrawInfo.Bounds.Height);
 				}
 				else
 				{
@@ -722,7 +722,7 @@ namespace NarrativeEventDiagramControl
 				_EditItemEvent -= value;
 			}
 		}
-		protected void IsssueEditItemevent(string ElementId)
+		protected void IssueEditItemEvent(string ElementId)
 		{
 			if (_EditItemEvent != null)
 				_EditItemEvent(this, new SimpleTools.SelectedElementChangedEventArgs(ElementId));
@@ -829,13 +829,13 @@ namespace NarrativeEventDiagramControl
 		#region ContextMenu
 		private void editToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			this.IsssueEditItemevent(_SelectedElementId);
+			this.IssueEditItemEvent(_SelectedElementId);
 		}
 		#endregion 
 
 		private void pictureBox1_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
-			this.IsssueEditItemevent(_SelectedElementId);
+			this.IssueEditItemEvent(_SelectedElementId);
 		}
 		Point mouseLoc;
 		private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
