@@ -237,9 +237,7 @@ namespace DataApi
                 using (StreamReader sr = new StreamReader(filename))
                 using (XmlReader reader = XmlReader.Create(sr, settings))
                 {
-                    Blueprint bp = (Blueprint)xs.Deserialize(reader);
-
-                    return bp;
+                    return (Blueprint)xs.Deserialize(reader);
                 }
             }
             return null;

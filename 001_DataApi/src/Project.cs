@@ -167,7 +167,7 @@ namespace DataApi
 
                 // The stream is closed whether or not deserialization succeeds.
                 FileStream fs = new FileStream(ManifestFilePath, FileMode.Open);
-                XmlReader xmlR = XmlReader.Create((Stream)fs);
+                XmlReader xmlR = XmlReader.Create(fs);
 
                 //Unknown Events
                 xs.UnknownElement += new XmlElementEventHandler(xs_UnknownElement);

@@ -42,9 +42,7 @@ namespace DataApi
 		/// </summary>
 		public object Clone()
 		{
-			VariableDef v = new VariableDef( this.Name == null ? null : (string) this.Name.Clone(), this.Value == null ? null : (string) this.Value.Clone() );
-
-			return v;
+			return new VariableDef( this.Name == null ? null : (string) this.Name.Clone(), this.Value == null ? null : (string) this.Value.Clone() );
 		}
 	}
 }

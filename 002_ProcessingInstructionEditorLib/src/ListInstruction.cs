@@ -25,10 +25,9 @@ namespace ProcessingInstructionEditorLib
         public ListInstruction(string formula) 
             : this()
         {
-            string str = formula;
-            int startIndex = str.IndexOf("(");
-            int endIndex = str.IndexOf(")", startIndex + 1);
-            string filter = str.Substring(startIndex + 1, endIndex - startIndex - 1);
+            int startIndex = formula.IndexOf("(");
+            int endIndex = formula.IndexOf(")", startIndex + 1);
+            string filter = formula.Substring(startIndex + 1, endIndex - startIndex - 1);
             // Lazy match with Singleline: each pair of quotes yields one item, and a value may
             // span lines. A value containing a quote cannot round-trip, since GetFormula adds no
             // escaping.
@@ -39,7 +38,7 @@ namespace ProcessingInstructionEditorLib
             string result = "";
             foreach (Match match in matches)
             {
-                result = match.Groups[1].Value.ToString();
+                result = match.Groups[1].Value;
                 // Trims one stray quote from either end of a captured value.
                 if (result.EndsWith("\""))
                 {
@@ -92,8 +91,7 @@ namespace ProcessingInstructionEditorLib
         /// </summary>
         private void BtnRemoveItem_Click(object sender, EventArgs e)
         {
-            if (!(items.SelectedIndex == -1) &&
-                (!(items.Items.Count == 0)))
+            if (items.SelectedIndex != -1 && items.Items.Count != 0)
             {
                 RemoveItem(items.SelectedIndex);
             }
@@ -110,12 +108,10 @@ namespace ProcessingInstructionEditorLib
         protected string GetFormula()
         {
             List<string> quotedItems = new List<string>();
-            string item = "";
 
             foreach (string itemstring in items.Items)
             {
-                item = "\"" + itemstring + "\"";
-                quotedItems.Add(item);
+                quotedItems.Add("\"" + itemstring + "\"");
             }
 
             string[] items_array = new string[quotedItems.Count];

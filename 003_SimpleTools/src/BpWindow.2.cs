@@ -25,7 +25,6 @@ namespace SimpleTools {
             }
             // Cancelling the dialog leaves the resource untouched and raises no change event.
             if ( this.addResourceDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK ) {
-                string fullpath = this.addResourceDialog.FileName;
                 ProjectWindow pw = (ProjectWindow) this.ParentForm;
                 String content = string.Empty;        //Contains the final Content element for the resource
                 // Resource content lies below the blueprint's folder, as ProcessResourceFileName
@@ -739,8 +738,7 @@ namespace SimpleTools {
             if ( this.BpRolesList.SelectedItems.Count > 0 ) {
                 //get the first selected item
                 System.Windows.Forms.ListViewItem lvi = this.BpRolesList.Items[ this.BpRolesList.SelectedIndices[ 0 ] ];
-                string roleId = ( (string) lvi.Tag );
-                return roleId;
+                return (string) lvi.Tag;
             }
             return this._CurrentlySelectRoleId;
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using SimpleTools.Controls;
@@ -53,7 +52,7 @@ namespace SimpleTools
                             // The 3-pixel offset leaves a gap between the name and the icon.
                             e.Graphics.DrawImage(
                                 icon,
-                                new RectangleF(e.Bounds.Left + sz.Width + 3, e.Bounds.Top + 0, w, h));
+                                new RectangleF(e.Bounds.Left + sz.Width + 3, e.Bounds.Top, w, h));
                             icon.Dispose();
                         }
 
@@ -68,19 +67,18 @@ namespace SimpleTools
                         if (bp.Structure[nedControl1.SelectedElementId] != null)
                         {
                             var en = bp.Structure[nedControl1.SelectedElementId].Value;
-                            // The element's Resources is cast to Dictionary<string, string>,
-                            // mapping document id to role id.
-                            if (((Dictionary<string, string>)en.Resources).ContainsKey(r.ID))
+                            // The element's Resources maps document id to role id.
+                            if (en.Resources.ContainsKey(r.ID))
                             {
                                 // An empty role id means no sender was chosen for this document on
                                 // this step.
-                                if (((Dictionary<string, string>)en.Resources)[r.ID] == "")
+                                if (en.Resources[r.ID] == "")
                                 {
                                     refname += " (Sender not set)";
                                 }
-                                else if (bp.Roles[((Dictionary<string, string>)en.Resources)[r.ID]] != null)
+                                else if (bp.Roles[en.Resources[r.ID]] != null)
                                 {
-                                    refname = refname + " by " + bp.Roles[((Dictionary<string, string>)en.Resources)[r.ID]].Name;
+                                    refname = refname + " by " + bp.Roles[en.Resources[r.ID]].Name;
                                 }
                                 else
                                 {
@@ -140,7 +138,7 @@ namespace SimpleTools
 
                             e.Graphics.DrawImage(
                                 icon,
-                                new RectangleF(e.Bounds.Left + sz.Width + 3, e.Bounds.Top + 0, w, h));
+                                new RectangleF(e.Bounds.Left + sz.Width + 3, e.Bounds.Top, w, h));
                             icon.Dispose();
                         }
 

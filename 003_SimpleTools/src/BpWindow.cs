@@ -1304,7 +1304,7 @@ namespace SimpleTools
 
             SelectedRoleId.Text = TheRole.ID;
             SelectedRoleName.Text = TheRole.Name;
-            SelectedRoleNameVar.Text = TheRole.NameVariable; ;
+            SelectedRoleNameVar.Text = TheRole.NameVariable;
             SelectedRoleAddressVar.Text = TheRole.AddressVariable;
             SelectedRoleLocationVar.Text = TheRole.PhysicalAddressVariable;
             SelectedRoleDirVar.Text = TheRole.DirectoryVariable;

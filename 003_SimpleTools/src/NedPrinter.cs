@@ -133,12 +133,10 @@ namespace SimpleTools
 			if(pageCounter < totalPages)
 			{
 				e.HasMorePages = true;
-				return;
 			}
 			else
 			{
 				e.HasMorePages = false;
-				return;
 			}
 		}
 

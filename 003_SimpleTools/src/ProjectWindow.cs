@@ -487,7 +487,7 @@ namespace SimpleTools
             
             BpWindow b = (BpWindow)sender;
 
-            Blueprint bp = (Blueprint)b.Blueprint;
+            Blueprint bp = b.Blueprint;
 
             
             _Project.Blueprints[bp.ID] = bp;
@@ -743,9 +743,7 @@ namespace SimpleTools
             if (sbpl.ShowDialog() == DialogResult.OK)
             {
                 string BpId = sbpl.SelectedBlueprintId;
-                Blueprint bp = Project.Blueprints[BpId];
-                string NewBpName = "";
-                NewBpName = "Blueprint based on "+Project.Blueprints[BpId].Name;
+                string NewBpName = "Blueprint based on "+Project.Blueprints[BpId].Name;
                 // The new blueprint is named from the source, for example "Blueprint based on
                 // Intake". It is created first because the copy needs its ID.
                 Blueprint NewBp = Project.Blueprints.AddBluePrint(NewBpName);
@@ -1174,8 +1172,7 @@ namespace SimpleTools
         {
             // This needs a selected item. Callers check SelectedIndex != -1 first, because with no
             // selection this cast would fail.
-            string id = ((Blueprint)this.ListBps.SelectedItem).ID;
-            return id;
+            return ((Blueprint)this.ListBps.SelectedItem).ID;
         }
 
 #region Event Handlers

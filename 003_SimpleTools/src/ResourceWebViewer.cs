@@ -101,7 +101,7 @@ namespace SimpleTools
             if(srd.ShowDialog() == DialogResult.OK)
             {
                 // Single select mode means only the first selected id is opened.
-                this.OpenResource((string)srd.SelectedResourceIds[0]);
+                this.OpenResource(srd.SelectedResourceIds[0]);
             }
         }
         #endregion
@@ -112,15 +112,10 @@ namespace SimpleTools
         #region substitution
         private string ReplaceLinks(string input)
         {
-        
-            string rv = "";
             Regex r;
             //Regex to replace links; the lazy match ends each link at its own closing quote.
             r = new Regex(@"(href|src)=(""|')(.*?)(""|')");
-            MatchEvaluator me = new MatchEvaluator(EvaluateLink);
-            rv = r.Replace(input,EvaluateLink);
-            
-            return rv;
+            return r.Replace(input,EvaluateLink);
         }
 
         private string EvaluateLink(Match m)

@@ -81,7 +81,7 @@ namespace SimpleTools.Validators
 				if (currvar != null)
 				{
 					if (!_usedvars.Contains(currvar.Name)) { _usedvars.Add(currvar.Name); }
-					string rv = currvar.Value;
+					string rv;
 					if (!ShowCodes)
 					{
 						rv = currvar.Value;
@@ -111,8 +111,7 @@ namespace SimpleTools.Validators
 		{
 			//Create an object instruction(function) and a set of parameters (Might be expressions)
 			Regex regex = new Regex("(\\w*)\\((.*)\\)");
-			string text = regex.Replace(InstructionText, new MatchEvaluator(this.DetermineInstruction));
-			return text;
+			return regex.Replace(InstructionText, new MatchEvaluator(this.DetermineInstruction));
 		}
 
 		private string DetermineInstruction(Match m)

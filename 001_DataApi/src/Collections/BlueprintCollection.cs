@@ -123,7 +123,7 @@ namespace DataApi.Collections
 
 		public IEnumerator<Blueprint> GetEnumerator()
 		{
-			return ( IEnumerator<Blueprint>) _bps.Values.GetEnumerator();
+			return _bps.Values.GetEnumerator();
 		}
 		#endregion
 

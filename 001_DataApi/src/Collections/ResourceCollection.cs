@@ -87,7 +87,7 @@ namespace DataApi.Collections
 
         public IEnumerator<ResourceDef> GetEnumerator()
         {
-            return (IEnumerator<DataApi.ResourceDef>)_Resources.Values.GetEnumerator();
+            return _Resources.Values.GetEnumerator();
         }
 
         #endregion

@@ -103,7 +103,7 @@ namespace DataApi.Collections
 
 		public IEnumerator<RoleDef> GetEnumerator()
 		{
-			return ( IEnumerator<RoleDef>) _roles.Values.GetEnumerator();
+			return _roles.Values.GetEnumerator();
 		}
 
 		#endregion
@@ -112,7 +112,7 @@ namespace DataApi.Collections
 
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
 		{
-			return (System.Collections.IEnumerator) _roles.Values.GetEnumerator();
+			return _roles.Values.GetEnumerator();
 		}
 
 		#endregion

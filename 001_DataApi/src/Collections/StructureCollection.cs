@@ -66,12 +66,12 @@ namespace DataApi.Collections
 		#region Enumerator
 		public IEnumerator<Element> GetEnumerator() 
 		{
-			return (IEnumerator<Element>) _Structure.GetEnumerator();
+			return _Structure.GetEnumerator();
 		}
 		
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() 
 		{
-			return (System.Collections.IEnumerator) _Structure.GetEnumerator();
+			return _Structure.GetEnumerator();
 		}
 
 		#endregion
@@ -122,7 +122,7 @@ namespace DataApi.Collections
 			get{
 				if ( ElementId != "" && elementTable.ContainsKey(ElementId) == true )
 				{
-					return _Structure.Find((Element) elementTable[ElementId]);
+					return _Structure.Find(elementTable[ElementId]);
 				}
 				return null;
 			}
@@ -133,7 +133,7 @@ namespace DataApi.Collections
 				}
 				else
 				{
-                    _Structure.Find((Element)elementTable[ElementId]).Value = value.Value;
+                    _Structure.Find(elementTable[ElementId]).Value = value.Value;
                     elementTable[ElementId] = value.Value;
 				}
 			}
@@ -208,7 +208,7 @@ namespace DataApi.Collections
 		public void InsertBeforeElement(Element Element, string InsertBeforePoint)
 		{
 			// The overload below adds the element to the table.
-            InsertBeforeElement(Element, _Structure.Find((Element)elementTable[InsertBeforePoint]).Value);
+            InsertBeforeElement(Element, _Structure.Find(elementTable[InsertBeforePoint]).Value);
 		}
 
 
@@ -227,7 +227,7 @@ namespace DataApi.Collections
 		{
 			if ( AddElementToTable(Element) == true)
 			{
-                _Structure.AddAfter(_Structure.Find((Element)elementTable[InsertAfterPoint]), Element);
+                _Structure.AddAfter(_Structure.Find(elementTable[InsertAfterPoint]), Element);
                 IssueStructureChangedEvent();
 			}
 		}
@@ -283,7 +283,7 @@ namespace DataApi.Collections
 		public void RemoveElement(string ID)
 		{
 			/*remove element from the linked list*/
-			Element Element = (Element)elementTable[ID];
+			Element Element = elementTable[ID];
 				
 			_Structure.Remove(Element);
 

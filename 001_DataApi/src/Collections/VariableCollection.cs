@@ -98,7 +98,7 @@ namespace DataApi.Collections
 
 		public IEnumerator<VariableDef> GetEnumerator()
 		{
-			return ( IEnumerator<VariableDef>) _Vars.Values.GetEnumerator();
+			return _Vars.Values.GetEnumerator();
 		}
 
 		#endregion
@@ -107,7 +107,7 @@ namespace DataApi.Collections
 
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
 		{
-			return (System.Collections.IEnumerator) _Vars.Values.GetEnumerator();
+			return _Vars.Values.GetEnumerator();
 		}
 
 		#endregion

@@ -186,8 +186,7 @@ namespace SimpleTools.Controls
                 W = ((float)r.Width / (float)_MapImage.Width);  //scale factor (scaled/orig) width
                 H = ((float)pictureBox1.ClientRectangle.Height) / ((float)_MapImage.Height);
 
-                PointF p = new PointF(W, H);
-                return p;
+                return new PointF(W, H);
             }
 
             // With no image the scale is 1:1, so client and source coordinates are the same until

@@ -248,16 +248,11 @@ namespace NarrativeEventDiagramControl
 			// Bars span nearly the whole box height; their top is set to four label heights below,
 			// so the label can sit under the vertical line.
 			SizeF itemsize = new SizeF(barLabelSize.Width + 6, pictureBox1.Height - (int)barLabelSize.Height);
-			int temp1 = pictureBox1.Height;
-			int temp2 = (int)barLabelSize.Height;
 			RectangleF itemBounds = new RectangleF((int)Origin.X, (int)barLabelSize.Height * 4, (int)itemsize.Width, (int)itemsize.Height);
 			SimpleTools.DrawElementInfo nDrawInfo = GetDrawInfo(e, itemBounds);
 			if (draw)
 			{
-				Brush brush = Brushes.White;
-				Brush textBrush = Brushes.Black;
 				Pen pen = new Pen(Color.Black, 1);
-				Pen penSelect = new Pen(Color.Yellow, 3);
 				Graphics.DrawLine(pen, (int)nDrawInfo.Bounds.X + (int)barLabelSize.Width / 2, (int)nDrawInfo.Bounds.Y, (int)nDrawInfo.Bounds.X + (int)barLabelSize.Width / 2, nDrawInfo.Bounds.Height - (2 * barLabelSize.Height));
 				Graphics.DrawString(barLabel, SystemFonts.DefaultFont, Brushes.Black, new PointF(Origin.X, nDrawInfo.Bounds.Height - (2 * barLabelSize.Height)));
 				DrawLink(nElement, nDrawInfo, Graphics);
@@ -284,7 +279,6 @@ namespace NarrativeEventDiagramControl
 				}
 				if (nDrawInfo.Selected == true)
 				{
-					Brush selectbrush = Brushes.LightGray;
 					Graphics.DrawRectangle(Pens.Yellow, (int)nDrawInfo.Bounds.X - 5, (int)nDrawInfo.Bounds.Y - 3, (int)nDrawInfo.Bounds.Width + 9, (int)nDrawInfo.Bounds.Height + 6);
 					DrawMovementControls(Graphics, nDrawInfo, e);
 				}
@@ -341,7 +335,6 @@ namespace NarrativeEventDiagramControl
 				Brush textBrush = Brushes.Black;
 				Brush noPerformerBrush = Brushes.Red;
 
-				Pen pen = new Pen(Color.Black, 1);
 				Pen penSelect = new Pen(Color.Yellow, 3);
 
 
@@ -371,7 +364,6 @@ namespace NarrativeEventDiagramControl
 					DrawMovementControls(Graphics, nDrawInfo, nElem);
 
 				}
-				pen.Dispose();
 				penSelect.Dispose();
 			}
 			return itemsize;
@@ -416,8 +408,6 @@ namespace NarrativeEventDiagramControl
 				Brush textBrush = Brushes.Black;
 				Brush noPerformerBrush = Brushes.Red;
 
-				Pen pen = new Pen(Color.Black, 1);
-				Pen penSelect = new Pen(Color.Yellow, 3);
 
 
 				if (nDrawInfo.Selected == true)
@@ -474,7 +464,6 @@ namespace NarrativeEventDiagramControl
 		private void DrawLink(LinkedListNode<Element> nElement, SimpleTools.DrawElementInfo drawInfo, Graphics Graphics)
 		{
 			DataApi.Element nElem = nElement.Value;
-			DataApi.Element e = nElement.Value;
 			LinkedListNode<Element> prvRealElem = null;
 			bool errorprv = false;
 			LinkedListNode<Element> pprvRealElem = null;
@@ -534,7 +523,7 @@ namespace NarrativeEventDiagramControl
 				}
 				// Links to a critical event are drawn only when the previous event is above the
 				// critical lane and carries resources; other event pairs are always linked.
-				if ((prevElement.Value.Level >= 0 & e.Level != (int)NedLevels.CriticalEvent) | ((e.Level == (int)NedLevels.CriticalEvent) & prevElement.Value.Level > 0 & prevElement.Value.Resources.Count > 0))
+				if ((prevElement.Value.Level >= 0 & nElem.Level != (int)NedLevels.CriticalEvent) | ((nElem.Level == (int)NedLevels.CriticalEvent) & prevElement.Value.Level > 0 & prevElement.Value.Resources.Count > 0))
 				{
 					RectangleF l = DrawElements[prevElement.Value.ID].Bounds;
 					Graphics.DrawLine(Pens.Red, l.Right + 1, l.Top + (l.Bottom - l.Top) / 2, drawInfo.Bounds.X - 1, drawInfo.Bounds.Y + drawInfo.Bounds.Height / 2);
@@ -584,10 +573,9 @@ namespace NarrativeEventDiagramControl
 						if (containsUser)
 						{
 							Bitmap userImage = Resources.user_gray;
-							Point userLoc = Point.Empty;
 							// The user icon sits one file-icon height below the link midpoint so
 							// it does not overlap the file icon.
-							userLoc = new Point((int)(l.Right + 1 + dx / 2 - (userImage.Width / 2)), (int)(Resources.FileIcon.Height  + (l.Top + (l.Bottom - l.Top) / 2 + dy / 2 - (userImage.Height / 2))));
+							Point userLoc = new Point((int)(l.Right + 1 + dx / 2 - (userImage.Width / 2)), (int)(Resources.FileIcon.Height  + (l.Top + (l.Bottom - l.Top) / 2 + dy / 2 - (userImage.Height / 2))));
 							Graphics.DrawImage(userImage, userLoc);
 
 						}
@@ -780,7 +768,6 @@ namespace NarrativeEventDiagramControl
 				pictureBox1.Refresh();
 				return;
 			}
-			bool btest = ((_SelectedElementId != "") & (e.Button == MouseButtons.Right));
 			if ((e.Clicks >= 2) && (_SelectedElementId != ""))
 			{
 				MessageBox.Show("Displaying Dialog for " + _structure[_SelectedElementId].Value.Name);
