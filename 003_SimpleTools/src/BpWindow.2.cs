@@ -407,7 +407,7 @@ namespace SimpleTools {
         private void ElementLevelSelect_SelectedIndexChanged( System.Object sender, System.EventArgs e ) {
             // The non-short-circuit & always evaluates the cast of the selected level. The
             // performer box is enabled only for a selected element at level 2.
-            if ( this.nedControl1.SelectedElementId != "" & ( (NedLevels) this.ElementLevelSelect.SelectedItem ).Level == 2 ) {
+            if ( this.nedControl1.SelectedElementId != "" & ( (NedLevels) this.ElementLevelSelect.SelectedItem ).Level == (int)NedControl.NedLevels.NPC ) {
                 this.comboPerformer.Enabled = true;
             } else {
                 this.comboPerformer.Enabled = false;

@@ -5,6 +5,7 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using DataApi;
+using NarrativeEventDiagramControl;
 using SimpleTools.Controls;
 using SimpleTools.Dialogs;
 
@@ -491,7 +492,7 @@ namespace SimpleTools
 
                     // Only level 2 elements carry a performer. For every other level the combo is
                     // disabled and its selection is cleared, so it shows nothing.
-                    if (TheElement.Level == 2)
+                    if (TheElement.Level == (int)NedControl.NedLevels.NPC)
                     {
                         comboPerformer.Enabled = true;
                         comboPerformer.Text = TheElement.Performer;
@@ -1496,7 +1497,7 @@ namespace SimpleTools
                 }
                 else
                 {
-                    E.Level = 3;
+                    E.Level = (int)NedControl.NedLevels.Staff;
                 }
             }
 

@@ -4,7 +4,7 @@ namespace SimpleTools
     {
         static HelpHandler _HelpHandler;
         string _Path = "";
-        string _KeywordFileFormat = @"kwhelp\kw-{0}.htm";
+        string _KeywordFileFormat = DEFAULT_KEYWORD_FILE;
         const string DEFAULT_KEYWORD_FILE = @"kwhelp\kw-{0}.htm";
 
         public HelpHandler(string HelpPath)

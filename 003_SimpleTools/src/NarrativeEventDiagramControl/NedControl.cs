@@ -199,7 +199,7 @@ namespace NarrativeEventDiagramControl
 					itemsize = DrawStaff(nElement, gr, new PointF(ItemDrawPoint.X, staffY), draw);
 					break;
 
-				case 3:
+				case (int)NedLevels.Staff:
 					itemsize = DrawElement(nElement, gr, new PointF(ItemDrawPoint.X, staffY), draw);
 					break;
 
@@ -374,7 +374,7 @@ namespace NarrativeEventDiagramControl
 			bool noPerformer = false;
 			Element nElem = nElement.Value;
 			string elementTitle = (nElem.Name != "") ? nElem.Name : nElem.ID;
-			if (nElem.Level == 2)
+			if (nElem.Level == (int)NedLevels.NPC)
 			{
 				string performer = (nElem.Performer != "") ? nElem.Performer : "No Performer";
 				if (nElem.Performer == "")

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DataApi;
+using NarrativeEventDiagramControl;
 
 namespace SimpleTools.Validators
 {
@@ -44,7 +45,7 @@ namespace SimpleTools.Validators
             foreach (Element element in _Blueprint.Structure)
             {
                 // The diagram paints a level 2 (NPC) element without a performer red.
-                if (element.Level == 2 && element.Performer == "")
+                if (element.Level == (int)NedControl.NedLevels.NPC && element.Performer == "")
                 {
                     _Problems.Add(element.ID, element.Name, "This NPC element has no performer.", ProblemSeverity.Warning, "Blueprint");
                 }
